@@ -358,7 +358,7 @@ namespace TELTATRO.FilePackageKit {
     }
     public void AddFile(IUrl url, string text, Encoding encoding) {
       using (MemoryStream mem = new MemoryStream()) {
-        using (StreamWriter writer = new StreamWriter(mem, encoding, 1024)) {
+        using (StreamWriter writer = new StreamWriter(mem, encoding, 1024, true)) {
           writer.Write(text);
         }
         mem.Position = 0;
@@ -387,7 +387,7 @@ namespace TELTATRO.FilePackageKit {
         part = mPackage.CreatePart(resourceUri, contentType, CompressionOption.Maximum);
         mPackage.CreateRelationship(part.Uri, TargetMode.Internal, cmPackageRelationshipType);
       }
-      using (Stream target = part.GetStream()) {
+      using (Stream target = part.GetStream(FileMode.Create)) {
         FileSystem.Shared.CopyToStream(mem, target);
       }
       mChangeTimeMap[rel] = DateTime.Now;
@@ -571,6 +571,7 @@ namespace TELTATRO.FilePackageKit {
       mInfoDocument = new FilePackageInfoDocument();
       IUrl metaUrl = mSourceUrl.AddZipFile("_Meta.xml");
       mInfoDocument.SourceUrl = metaUrl;
+      mInfoDocument.Package = this;
       if (DoesFileExist(metaUrl)) {
         mInfoDocument.Load(GetStream(metaUrl));
       }

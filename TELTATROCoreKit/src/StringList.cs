@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+namespace TELTATRO.CoreKit {
+  public class StringList : List<string> {
+  }
+}

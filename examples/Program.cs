@@ -1,0 +1,40 @@
+using System;
+using TELTATRO.CoreKit;
+using TELTATRO.FilePackageKit;
+
+namespace Examples {
+  /// <summary>
+  /// One short example per library part, chosen by the first argument.
+  /// </summary>
+  public static class Program {
+    public static int Main(string[] args) {
+      switch (args.Length > 0 ? args[0] : "") {
+        case "package":
+          return Package(args);
+        default:
+          Console.Error.WriteLine("usage: Examples.exe package PACKAGE FOLDER FILE...");
+          return 2;
+      }
+    }
+
+    /// <summary>
+    /// Packs the files into PACKAGE, lists it and unpacks it into FOLDER.
+    /// </summary>
+    static int Package(string[] args) {
+      IUrl packageUrl = new Url(System.IO.Path.GetFullPath(args[1]));
+      FilePackage package = new FilePackage();
+      package.Create(packageUrl);
+      for (int i = 3; i < args.Length; i++)
+        Console.WriteLine("added {0}", package.AddResourceFile(new Url(System.IO.Path.GetFullPath(args[i]))));
+      package.Close();
+
+      package.LoadReadOnly(packageUrl);
+      foreach (IUrl url in package.CollectFiles(null, "*"))
+        Console.WriteLine("{0} ({1} bytes)", url, package.GetByteSize(url));
+      package.Unpack(new Url(System.IO.Path.GetFullPath(args[2])));
+      package.Close();
+      Console.WriteLine("unpacked to {0}", args[2]);
+      return 0;
+    }
+  }
+}
