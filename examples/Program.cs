@@ -1,6 +1,7 @@
 using System;
 using TELTATRO.CoreKit;
 using TELTATRO.FilePackageKit;
+using TELTATRO.SqlKit;
 
 namespace Examples {
   /// <summary>
@@ -11,8 +12,11 @@ namespace Examples {
       switch (args.Length > 0 ? args[0] : "") {
         case "package":
           return Package(args);
+        case "connect":
+          return Connect(args);
         default:
-          Console.Error.WriteLine("usage: Examples.exe package PACKAGE FOLDER FILE...");
+          Console.Error.WriteLine("usage: Examples.exe package PACKAGE FOLDER FILE...\n" +
+            "       Examples.exe connect SERVER");
           return 2;
       }
     }
@@ -34,6 +38,16 @@ namespace Examples {
       package.Unpack(new Url(System.IO.Path.GetFullPath(args[2])));
       package.Close();
       Console.WriteLine("unpacked to {0}", args[2]);
+      return 0;
+    }
+
+    /// <summary>
+    /// Shows the connect dialog for SERVER; failures are reported on the console.
+    /// </summary>
+    static int Connect(string[] args) {
+      System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
+      using (ServerTryConnectDialog dialog = new ServerTryConnectDialog(new ServerRawSqlWrapper(args[1])))
+        Console.WriteLine(dialog.ShowDialog());
       return 0;
     }
   }

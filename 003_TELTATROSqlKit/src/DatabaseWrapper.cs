@@ -7,8 +7,8 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using System.Xml;
 
-using B3.CoreKit;
-using B3.XmlKit;
+using TELTATRO.CoreKit;
+using TELTATRO.XmlKit;
 
 namespace TELTATRO.SqlKit
 {
@@ -502,16 +502,16 @@ namespace TELTATRO.SqlKit
     {
       // Attaching needs a path on this machine's file system.
       if (!mdf.IsLocalFile)
-        throw new ArgumentOutOfRangeException(LocalizedStrings.Get(4, "Attempt to attach non-local file {0} failed."),
-          mdf.ToFileSystemPath());
+        throw new ArgumentOutOfRangeException(nameof(mdf), string.Format(LocalizedStrings.Get(4, "Attempt to attach non-local file {0} failed."),
+          mdf.ToFileSystemPath()));
 
       //Server wrapper takes care of local server onnection.
-      IList<SqlServerSystemInfo> instances = SqlHelpers.GetSqlServerLocalInstances();
+      IList<SqlServerInfo> instances = SqlHelpers.GetSqlServerLocalInstances();
       if (instances.Count < 1)
         throw new ApplicationException(LocalizedStrings.Get(5, "No instances of SQL Server could be found for attaching the database"));
 
       // Connect to first instance server.
-      SqlServerSystemInfo srv = instances[0];
+      SqlServerInfo srv = instances[0];
       // When several local instances exist, the first one in the list is used.
       ServerRawSqlWrapper srvw = new ServerRawSqlWrapper(srv.ServerName);
 
@@ -747,7 +747,7 @@ namespace TELTATRO.SqlKit
       }
 
       // A local instance must exist even when the document names no database.
-      IList<SqlServerSystemInfo> instances = SqlHelpers.GetSqlServerLocalInstances();
+      IList<SqlServerInfo> instances = SqlHelpers.GetSqlServerLocalInstances();
       if (instances.Count < 1)
         throw new ApplicationException(LocalizedStrings.Get(2, "No SQL Express instances were found on this computer."));
 

@@ -3,7 +3,7 @@ namespace TELTATRO.SqlKit {
     using System.Text;
     using System.Threading;
     
-    using B3.AppKit;
+    using TELTATRO.AppKit;
     
     
     public partial class ServerTryConnectDialog : Dialog {
