@@ -2,6 +2,7 @@ using System;
 using TELTATRO.CoreKit;
 using TELTATRO.FilePackageKit;
 using TELTATRO.SqlKit;
+using Data.SQLiteKit;
 
 namespace Examples {
   /// <summary>
@@ -14,9 +15,12 @@ namespace Examples {
           return Package(args);
         case "connect":
           return Connect(args);
+        case "sqlite":
+          return Sqlite(args);
         default:
           Console.Error.WriteLine("usage: Examples.exe package PACKAGE FOLDER FILE...\n" +
-            "       Examples.exe connect SERVER");
+            "       Examples.exe connect SERVER\n" +
+            "       Examples.exe sqlite FILE TEXT");
           return 2;
       }
     }
@@ -48,6 +52,23 @@ namespace Examples {
       System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
       using (ServerTryConnectDialog dialog = new ServerTryConnectDialog(new ServerRawSqlWrapper(args[1])))
         Console.WriteLine(dialog.ShowDialog());
+      return 0;
+    }
+
+    /// <summary>
+    /// Creates or opens FILE, inserts TEXT and prints the new row's identity.
+    /// </summary>
+    static int Sqlite(string[] args) {
+      using (SQLiteDatabaseWrapper db = new SQLiteDatabaseWrapper(new Url(System.IO.Path.GetFullPath(args[1])))) {
+        db.Connect();
+        using (System.Data.Common.DbCommand cmd = db.CreateCommand("CREATE TABLE IF NOT EXISTS Notes (Id INTEGER PRIMARY KEY, Text TEXT)"))
+          cmd.ExecuteNonQuery();
+        using (System.Data.Common.DbCommand cmd = db.CreateCommand("INSERT INTO Notes (Text) VALUES (@text)")) {
+          db.AddWithValue(cmd, "@text", args[2]);
+          cmd.ExecuteNonQuery();
+        }
+        Console.WriteLine("{0}: row {1}", db, db.GetLastIdentity(db.Connection));
+      }
       return 0;
     }
   }

@@ -842,7 +842,7 @@ namespace TELTATRO.SqlKit
       return x;
     }
 
-    protected int GetLastIdentity() {
+    protected virtual int GetLastIdentity() {
       int retVal = -1;
       lock (Connection) {
         using (DbCommand cmd = CreateCommand()) {
