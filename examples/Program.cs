@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using TELTATRO.CoreKit;
 using TELTATRO.FilePackageKit;
 using TELTATRO.SqlKit;
 using Data.SQLiteKit;
+using TELTATRO.LinqKit;
 
 namespace Examples {
   /// <summary>
@@ -17,10 +19,13 @@ namespace Examples {
           return Connect(args);
         case "sqlite":
           return Sqlite(args);
+        case "linq":
+          return Linq(args);
         default:
           Console.Error.WriteLine("usage: Examples.exe package PACKAGE FOLDER FILE...\n" +
             "       Examples.exe connect SERVER\n" +
-            "       Examples.exe sqlite FILE TEXT");
+            "       Examples.exe sqlite FILE TEXT\n" +
+            "       Examples.exe linq FILE.sdf");
           return 2;
       }
     }
@@ -69,6 +74,24 @@ namespace Examples {
         }
         Console.WriteLine("{0}: row {1}", db, db.GetLastIdentity(db.Connection));
       }
+      return 0;
+    }
+
+    /// <summary>
+    /// Writes rows into FILE.sdf in a transaction, then clears the table through the data context.
+    /// </summary>
+    static int Linq(string[] args) {
+      LinqSqlServerCompactDatabaseWrapper db = new LinqSqlServerCompactDatabaseWrapper(new Url(System.IO.Path.GetFullPath(args[1])));
+      db.Connect();
+      db.DataContext.ExecuteCommand("CREATE TABLE IF NOT EXISTS Notes (Text TEXT)");
+      db.BeginTransaction();
+      for (int i = 1; i <= 3; i++)
+        db.DataContext.ExecuteCommand("INSERT INTO Notes (Text) VALUES ({0})", "note " + i);
+      db.CommitTransaction();
+      Console.WriteLine("rows after commit: {0}", db.DataContext.ExecuteQuery<long>("SELECT COUNT(*) FROM Notes").First());
+      db.DataContext.ClearTableData("Notes");
+      Console.WriteLine("rows after ClearTableData: {0}", db.DataContext.ExecuteQuery<long>("SELECT COUNT(*) FROM Notes").First());
+      db.Close();
       return 0;
     }
   }
