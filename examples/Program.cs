@@ -5,6 +5,7 @@ using TELTATRO.FilePackageKit;
 using TELTATRO.SqlKit;
 using Data.SQLiteKit;
 using TELTATRO.LinqKit;
+using TELTATRO.InstallHelpViewerKit;
 
 namespace Examples {
   /// <summary>
@@ -21,11 +22,15 @@ namespace Examples {
           return Sqlite(args);
         case "linq":
           return Linq(args);
+        case "install":
+        case "uninstall":
+          return Install(args[0] == "install");
         default:
           Console.Error.WriteLine("usage: Examples.exe package PACKAGE FOLDER FILE...\n" +
             "       Examples.exe connect SERVER\n" +
             "       Examples.exe sqlite FILE TEXT\n" +
-            "       Examples.exe linq FILE.sdf");
+            "       Examples.exe linq FILE.sdf\n" +
+            "       Examples.exe install|uninstall");
           return 2;
       }
     }
@@ -92,6 +97,27 @@ namespace Examples {
       db.DataContext.ClearTableData("Notes");
       Console.WriteLine("rows after ClearTableData: {0}", db.DataContext.ExecuteQuery<long>("SELECT COUNT(*) FROM Notes").First());
       db.Close();
+      return 0;
+    }
+
+    /// <summary>
+    /// Does the install utility's part for the help viewer's installer: the context names the kit's
+    /// own DLL, then Install and Commit, or Uninstall, run with one state dictionary.
+    /// </summary>
+    static int Install(bool install) {
+      HelpViewerCustomInstaller installer = new HelpViewerCustomInstaller();
+      string dll = typeof(HelpViewerCustomInstaller).Assembly.Location;
+      installer.Context = new System.Configuration.Install.InstallContext(null, new[] { "logtoconsole=true" });
+      // Set directly: Mono's InstallContext lowercases the values it parses.
+      installer.Context.Parameters["assemblypath"] = dll;
+      System.Collections.IDictionary state = new System.Collections.Hashtable();
+      if (install) {
+        installer.Install(state);
+        installer.Commit(state);
+      } else {
+        installer.Uninstall(state);
+      }
+      Console.WriteLine();
       return 0;
     }
   }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
+using Registry = Microsoft.Win32.Registry;
 using TELTATRO.CoreKit;
 using TELTATRO.SqlKit;
 using TELTATRO.XmlKit;
