@@ -18,7 +18,7 @@ dotnet build -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 cd tests/bin/Debug
 set +e
-xvfb-run -a mono --debug "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" Tests.dll -noshadow | tee /tmp/xunit-summary.$$
+timeout 1200 xvfb-run -a mono --debug "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" Tests.dll -noshadow | tee /tmp/xunit-summary.$$
 status=${PIPESTATUS[0]}
 set -e
 awk '/Total:/ { gsub(",", ""); total=$3; failed=$7; errors=$5 } END { if (total != "") print total-failed-errors " passed, " failed+errors " failed" }' /tmp/xunit-summary.$$

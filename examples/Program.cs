@@ -6,6 +6,7 @@ using TELTATRO.SqlKit;
 using Data.SQLiteKit;
 using TELTATRO.LinqKit;
 using TELTATRO.InstallHelpViewerKit;
+using Client.Service.FeedbackExplorer.Service.FeedbackExplorer;
 
 namespace Examples {
   /// <summary>
@@ -22,6 +23,8 @@ namespace Examples {
           return Sqlite(args);
         case "linq":
           return Linq(args);
+        case "feedback":
+          return Feedback(args);
         case "install":
         case "uninstall":
           return Install(args[0] == "install");
@@ -30,7 +33,8 @@ namespace Examples {
             "       Examples.exe connect SERVER\n" +
             "       Examples.exe sqlite FILE TEXT\n" +
             "       Examples.exe linq FILE.sdf\n" +
-            "       Examples.exe install|uninstall");
+            "       Examples.exe install|uninstall\n" +
+            "       Examples.exe feedback URL");
           return 2;
       }
     }
@@ -118,6 +122,20 @@ namespace Examples {
         installer.Uninstall(state);
       }
       Console.WriteLine();
+      return 0;
+    }
+
+    /// <summary>
+    /// Registers a user, adds a comment and a rating at the feedback service at URL.
+    /// </summary>
+    static int Feedback(string[] args) {
+      FeedbackExplorer client = new FeedbackExplorer { Url = args[1] };
+      string user = client.StartActivateUser("reader", "reader@example.org", "Rea", "Der", "NO", "0150", "", "en");
+      Console.WriteLine("user {0}: {1}", user, client.CheckUserStatus(user));
+      Console.WriteLine("comment {0}", client.AddComment("topic-1", user, "reader", "Typo", "A word is missing.", null));
+      Console.WriteLine(client.GetTopicComments("topic-1", user, "reader").OuterXml);
+      client.SubmitRating("topic-1", 4, "Helpful");
+      Console.WriteLine(client.GetAverageRating("topic-1").OuterXml);
       return 0;
     }
   }

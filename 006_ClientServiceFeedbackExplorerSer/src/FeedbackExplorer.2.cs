@@ -5,6 +5,36 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
 
 
     public partial class FeedbackExplorer : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        // The handlers of the events below.
+        private GetTopics2CompletedEventHandler x;
+        private GetCshCallsCompletedEventHandler y;
+        private GetCshCalls3CompletedEventHandler z;
+        private GetBrowserStatisticsCompletedEventHandler aa;
+        private GetOSStatisticsCompletedEventHandler ab;
+        private GetSearchQueriesCompletedEventHandler ac;
+        private GetSearchQueries3CompletedEventHandler ad;
+        private GetSearchQueriesWithSpecifiedResultsCompletedEventHandler ae;
+        private GetSearchQueriesWithSpecifiedResults3CompletedEventHandler af;
+        private GetAverageRatingCompletedEventHandler ag;
+        private SubmitRatingCompletedEventHandler ah;
+        private GetTopicRatingsCompletedEventHandler ai;
+        private GetTopicRatings3CompletedEventHandler aj;
+        private GetAllTopicCommentsCompletedEventHandler ak;
+        private GetTopicCommentsCompletedEventHandler al;
+        private GetPendingCommentsCompletedEventHandler am;
+        private GetCommentsCompletedEventHandler an;
+        private GetTargetCompletedEventHandler ao;
+        private GetPulseConfigurationCompletedEventHandler ap;
+        private GetAnonymousEnabledCompletedEventHandler aq;
+        private GetServerPasswordEnabledCompletedEventHandler ar;
+        private ValidateServerPasswordCompletedEventHandler at;
+        private ConfigureTargetCompletedEventHandler au;
+        private GetSynonymsFileCompletedEventHandler av;
+        private SetSynonymsFileCompletedEventHandler aw;
+        private GetVersionCompletedEventHandler ax;
+        private GetPulseServerCompletedEventHandler ay;
+        private GetPulseServerActivatedCompletedEventHandler az;
+
         /// <summary>
         /// Each completion event below forwards add and remove to a member of its own, and no two
         /// events share one. Keep that pairing one to one, or handlers of one event would also be

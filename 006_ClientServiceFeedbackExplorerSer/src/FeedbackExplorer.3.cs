@@ -9,6 +9,29 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
     
     
     public partial class FeedbackExplorer : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        // The handlers of the events below.
+        private GetPulseStreamIDCompletedEventHandler ba;
+        private GetTopicPathByStreamIDCompletedEventHandler bb;
+        private GetTopicPathByPageIDCompletedEventHandler bc;
+        private ClearDataCompletedEventHandler bd;
+        private PerformTestCompletedEventHandler be;
+        private SendTestEmailCompletedEventHandler bf;
+        private PingCompletedEventHandler bg;
+        private ResetBrowserStatisticsCompletedEventHandler bh;
+        private ResetOperatingSystemStatisticsCompletedEventHandler bi;
+        private UpdateCommentCompletedEventHandler bj;
+        private GenerateLiveHelpKeyCompletedEventHandler bk;
+        private GetCommunitiesCompletedEventHandler bl;
+        private AddCommunityCompletedEventHandler bm;
+        private DeleteCommunityCompletedEventHandler bn;
+        private DeleteCommunitiesCompletedEventHandler bo;
+        private RenameCommunityCompletedEventHandler bp;
+        private GetCommunityTopicsCompletedEventHandler bq;
+        private SyncCommunityCompletedEventHandler br;
+        private GetPulseSearchResultsCompletedEventHandler bs;
+        private IsKeyExpiredCompletedEventHandler bt;
+        private IsInTrialCompletedEventHandler bu;
+
         
         /// <summary>
         /// Every event here stores its handlers in its own backing field and goes through the
@@ -209,16 +232,16 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         
         /// <summary>
         /// Turns the generic InvokeCompletedEventArgs into the typed args for this operation. When
-        /// no handler is attached to c, the result, including any Error, is dropped silently. A
+        /// no handler is attached to StartActivateUserCompleted, the result, including any Error, is dropped silently. A
         /// failed async call with no subscriber goes unnoticed.
         /// </summary>
         private void OnStartActivateUserOperationCompleted(object arg) {
-            if ((this.c != null)) {
+            if ((this.StartActivateUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged. Consumers must
                 // check Error and Cancelled before reading the result, since the result is not
                 // valid when either is set.
-                this.c(this, new StartActivateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StartActivateUserCompleted(this, new StartActivateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,12 +270,12 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         /// <summary>
-        /// Raised through d. With no subscriber, the outcome is discarded.
+        /// Raised through StartActivateUser2Completed. With no subscriber, the outcome is discarded.
         /// </summary>
         private void OnStartActivateUser2OperationCompleted(object arg) {
-            if ((this.d != null)) {
+            if ((this.StartActivateUser2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.d(this, new StartActivateUser2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StartActivateUser2Completed(this, new StartActivateUser2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -283,12 +306,12 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         /// <summary>
-        /// Completion for UpdateUserProfile is raised through f. Nothing happens when f is null.
+        /// Completion for UpdateUserProfile is raised through UpdateUserProfileCompleted. Nothing happens when it has no handler.
         /// </summary>
         private void OnUpdateUserProfileOperationCompleted(object arg) {
-            if ((this.f != null)) {
+            if ((this.UpdateUserProfileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.f(this, new UpdateUserProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateUserProfileCompleted(this, new UpdateUserProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,12 +340,12 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         /// <summary>
-        /// Completion for GetUserProfile is raised through g, only when a handler is attached.
+        /// Completion for GetUserProfile is raised through GetUserProfileCompleted, only when a handler is attached.
         /// </summary>
         private void OnGetUserProfileOperationCompleted(object arg) {
-            if ((this.g != null)) {
+            if ((this.GetUserProfileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.g(this, new GetUserProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetUserProfileCompleted(this, new GetUserProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -350,12 +373,12 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         /// <summary>
-        /// Completion for CheckUserStatus is raised through h, only when a handler is attached.
+        /// Completion for CheckUserStatus is raised through CheckUserStatusCompleted, only when a handler is attached.
         /// </summary>
         private void OnCheckUserStatusOperationCompleted(object arg) {
-            if ((this.h != null)) {
+            if ((this.CheckUserStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.h(this, new CheckUserStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckUserStatusCompleted(this, new CheckUserStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

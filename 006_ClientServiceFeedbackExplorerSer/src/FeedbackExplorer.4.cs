@@ -7,10 +7,6 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="FeedbackExplorerSoap", Namespace="http://helpvendor.example/")]
     public partial class FeedbackExplorer : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void LogTopicAsync(string tid, byte eventType, object userState) {
@@ -429,9 +425,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopics2OperationCompleted(object arg) {
-            if ((this.GetTopics2Completed != null)) {
+            if ((this.x != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopics2Completed(this, new GetTopics2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.x(this, new GetTopics2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +451,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCshCallsOperationCompleted(object arg) {
-            if ((this.GetCshCallsCompleted != null)) {
+            if ((this.y != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCshCallsCompleted(this, new GetCshCallsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.y(this, new GetCshCallsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -485,9 +481,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCshCalls3OperationCompleted(object arg) {
-            if ((this.GetCshCalls3Completed != null)) {
+            if ((this.z != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCshCalls3Completed(this, new GetCshCalls3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.z(this, new GetCshCalls3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -515,9 +511,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetBrowserStatisticsOperationCompleted(object arg) {
-            if ((this.GetBrowserStatisticsCompleted != null)) {
+            if ((this.aa != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetBrowserStatisticsCompleted(this, new GetBrowserStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aa(this, new GetBrowserStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -545,9 +541,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetOSStatisticsOperationCompleted(object arg) {
-            if ((this.GetOSStatisticsCompleted != null)) {
+            if ((this.ab != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetOSStatisticsCompleted(this, new GetOSStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ab(this, new GetOSStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -8,10 +8,6 @@ using System.Xml.Serialization;
 namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="FeedbackExplorerSoap", Namespace="http://feedback.example/")]
     public partial class FeedbackExplorer : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetSearchQueries", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -36,9 +32,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueriesOperationCompleted(object arg) {
-            if ((this.GetSearchQueriesCompleted != null)) {
+            if ((this.ac != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSearchQueriesCompleted(this, new GetSearchQueriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ac(this, new GetSearchQueriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -66,9 +62,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueries3OperationCompleted(object arg) {
-            if ((this.GetSearchQueries3Completed != null)) {
+            if ((this.ad != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSearchQueries3Completed(this, new GetSearchQueries3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ad(this, new GetSearchQueries3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -96,9 +92,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueriesWithSpecifiedResultsOperationCompleted(object arg) {
-            if ((this.GetSearchQueriesWithSpecifiedResultsCompleted != null)) {
+            if ((this.ae != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSearchQueriesWithSpecifiedResultsCompleted(this, new GetSearchQueriesWithSpecifiedResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ae(this, new GetSearchQueriesWithSpecifiedResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -128,9 +124,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueriesWithSpecifiedResults3OperationCompleted(object arg) {
-            if ((this.GetSearchQueriesWithSpecifiedResults3Completed != null)) {
+            if ((this.af != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSearchQueriesWithSpecifiedResults3Completed(this, new GetSearchQueriesWithSpecifiedResults3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.af(this, new GetSearchQueriesWithSpecifiedResults3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -154,9 +150,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetAverageRatingOperationCompleted(object arg) {
-            if ((this.GetAverageRatingCompleted != null)) {
+            if ((this.ag != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAverageRatingCompleted(this, new GetAverageRatingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ag(this, new GetAverageRatingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -183,9 +179,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnSubmitRatingOperationCompleted(object arg) {
-            if ((this.SubmitRatingCompleted != null)) {
+            if ((this.ah != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SubmitRatingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ah(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -209,9 +205,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicRatingsOperationCompleted(object arg) {
-            if ((this.GetTopicRatingsCompleted != null)) {
+            if ((this.ai != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopicRatingsCompleted(this, new GetTopicRatingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ai(this, new GetTopicRatingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +235,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicRatings3OperationCompleted(object arg) {
-            if ((this.GetTopicRatings3Completed != null)) {
+            if ((this.aj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopicRatings3Completed(this, new GetTopicRatings3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aj(this, new GetTopicRatings3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -267,9 +263,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetAllTopicCommentsOperationCompleted(object arg) {
-            if ((this.GetAllTopicCommentsCompleted != null)) {
+            if ((this.ak != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllTopicCommentsCompleted(this, new GetAllTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ak(this, new GetAllTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -297,9 +293,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicCommentsOperationCompleted(object arg) {
-            if ((this.GetTopicCommentsCompleted != null)) {
+            if ((this.al != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopicCommentsCompleted(this, new GetTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.al(this, new GetTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -323,9 +319,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPendingCommentsOperationCompleted(object arg) {
-            if ((this.GetPendingCommentsCompleted != null)) {
+            if ((this.am != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPendingCommentsCompleted(this, new GetPendingCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.am(this, new GetPendingCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -355,9 +351,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCommentsOperationCompleted(object arg) {
-            if ((this.GetCommentsCompleted != null)) {
+            if ((this.an != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCommentsCompleted(this, new GetCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.an(this, new GetCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +377,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTargetOperationCompleted(object arg) {
-            if ((this.GetTargetCompleted != null)) {
+            if ((this.ao != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTargetCompleted(this, new GetTargetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ao(this, new GetTargetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -405,9 +401,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPulseConfigurationOperationCompleted(object arg) {
-            if ((this.GetPulseConfigurationCompleted != null)) {
+            if ((this.ap != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPulseConfigurationCompleted(this, new GetPulseConfigurationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ap(this, new GetPulseConfigurationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -431,9 +427,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetAnonymousEnabledOperationCompleted(object arg) {
-            if ((this.GetAnonymousEnabledCompleted != null)) {
+            if ((this.aq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAnonymousEnabledCompleted(this, new GetAnonymousEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aq(this, new GetAnonymousEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +451,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetServerPasswordEnabledOperationCompleted(object arg) {
-            if ((this.GetServerPasswordEnabledCompleted != null)) {
+            if ((this.ar != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetServerPasswordEnabledCompleted(this, new GetServerPasswordEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ar(this, new GetServerPasswordEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -481,9 +477,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnValidateServerPasswordOperationCompleted(object arg) {
-            if ((this.ValidateServerPasswordCompleted != null)) {
+            if ((this.at != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ValidateServerPasswordCompleted(this, new ValidateServerPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.at(this, new ValidateServerPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -508,9 +504,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnConfigureTargetOperationCompleted(object arg) {
-            if ((this.ConfigureTargetCompleted != null)) {
+            if ((this.au != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ConfigureTargetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.au(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -533,6 +529,13 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
             this.InvokeAsync("GetSynonymsFile", new object[] {
                         pid,
                         updatedSince}, this.GetSynonymsFileOperationCompleted, userState);
+        }
+        
+        private void OnGetSynonymsFileOperationCompleted(object arg) {
+            if ((this.av != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.av(this, new GetSynonymsFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

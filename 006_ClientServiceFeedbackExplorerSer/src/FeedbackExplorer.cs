@@ -170,6 +170,19 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         
         /// <remarks/>
         public event GetTopicsCompletedEventHandler GetTopicsCompleted;
+        
+        /// <summary>
+        /// A service on this machine's own web server (localhost, a port from 1024 up) counts as
+        /// local, and is called with the user's default credentials.
+        /// </summary>
+        private bool IsLocalFileSystemWebService(string url) {
+            if (string.IsNullOrEmpty(url)) {
+                return false;
+            }
+            System.Uri uri = new System.Uri(url);
+            return ((uri.Port >= 1024) 
+                        && string.Equals(uri.Host, "localhost", System.StringComparison.OrdinalIgnoreCase));
+        }
     }
 }
 #pragma warning restore 1591
