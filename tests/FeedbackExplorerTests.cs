@@ -155,5 +155,67 @@ namespace Tests {
       Assert.Throws<TargetInvocationException>(() => topics.Result);
       Assert.IsType<SoapException>(Completed<AsyncCompletedEventArgs>(done => { mClient.ConfigureTargetCompleted += (s, e) => done(e); mClient.ConfigureTargetAsync("key", null); }).Error);
     }
+
+    [Fact]
+    public void ServiceStateAnswersWithoutAKey() {
+      Assert.Equal("1.0 (stand-in)", mClient.GetVersion());
+      Assert.Equal(mServer.Url, mClient.GetPulseServer());
+      Assert.False(mClient.GetPulseServerActivated());
+      mClient.Ping();
+      Assert.Equal("1.0 (stand-in)", Completed<GetVersionCompletedEventArgs>(done => { mClient.GetVersionCompleted += (s, e) => done(e); mClient.GetVersionAsync(); }).Result);
+      Assert.Equal(mServer.Url, Completed<GetPulseServerCompletedEventArgs>(done => { mClient.GetPulseServerCompleted += (s, e) => done(e); mClient.GetPulseServerAsync(); }).Result);
+      Assert.False(Completed<GetPulseServerActivatedCompletedEventArgs>(done => { mClient.GetPulseServerActivatedCompleted += (s, e) => done(e); mClient.GetPulseServerActivatedAsync(); }).Result);
+      Assert.Null(Completed<AsyncCompletedEventArgs>(done => { mClient.PingCompleted += (s, e) => done(e); mClient.PingAsync(); }).Error);
+    }
+
+    [Fact]
+    public void LicenceQuestionsAnswerAsARefusingLicenceServer() {
+      Assert.True(mClient.IsKeyExpired("key"));
+      Assert.False(mClient.IsInTrial("key"));
+      Assert.True(Completed<IsKeyExpiredCompletedEventArgs>(done => { mClient.IsKeyExpiredCompleted += (s, e) => done(e); mClient.IsKeyExpiredAsync("key"); }).Result);
+      Assert.False(Completed<IsInTrialCompletedEventArgs>(done => { mClient.IsInTrialCompleted += (s, e) => done(e); mClient.IsInTrialAsync("key"); }).Result);
+    }
+
+    /// <summary>
+    /// No key is made, and every key is refused, plain and Async alike.
+    /// </summary>
+    [Fact]
+    public void KeyCallsAndKeyGenerationAreRefused() {
+      System.Xml.XmlElement doc = new System.Xml.XmlDocument().CreateElement("Doc");
+      Action[] plain = {
+        () => mClient.GenerateLiveHelpKey(), () => mClient.SetSynonymsFile("key", doc), () => mClient.ClearData("key"), () => mClient.PerformTest("key"),
+        () => mClient.SendTestEmail("key", "a@example.org"), () => mClient.GetPulseStreamID("key", "t"), () => mClient.GetTopicPathByStreamID("key", "s"),
+        () => mClient.GetTopicPathByPageID("key", "p"), () => mClient.GetPulseSearchResults("key", "q"), () => mClient.ResetBrowserStatistics("key"),
+        () => mClient.ResetOperatingSystemStatistics("key"), () => mClient.UpdateComment("key", "c", "s", "t"), () => mClient.GetCommunities("key"),
+        () => mClient.AddCommunity("key", "n"), () => mClient.DeleteCommunity("key", "c"), () => mClient.DeleteCommunities("key", new[] { "c" }),
+        () => mClient.RenameCommunity("key", "c", "n"), () => mClient.GetCommunityTopics("key", "c"), () => mClient.SyncCommunity("key", "c", doc)
+      };
+      foreach (Action call in plain)
+        Assert.ThrowsAny<SoapException>(call);
+
+      List<Func<Action<AsyncCompletedEventArgs>, Action>> async = new List<Func<Action<AsyncCompletedEventArgs>, Action>> {
+        done => { mClient.GenerateLiveHelpKeyCompleted += (s, e) => done(e); return () => mClient.GenerateLiveHelpKeyAsync(); },
+        done => { mClient.SetSynonymsFileCompleted += (s, e) => done(e); return () => mClient.SetSynonymsFileAsync("key", doc); },
+        done => { mClient.ClearDataCompleted += (s, e) => done(e); return () => mClient.ClearDataAsync("key"); },
+        done => { mClient.PerformTestCompleted += (s, e) => done(e); return () => mClient.PerformTestAsync("key"); },
+        done => { mClient.SendTestEmailCompleted += (s, e) => done(e); return () => mClient.SendTestEmailAsync("key", "a@example.org"); },
+        done => { mClient.GetPulseStreamIDCompleted += (s, e) => done(e); return () => mClient.GetPulseStreamIDAsync("key", "t"); },
+        done => { mClient.GetTopicPathByStreamIDCompleted += (s, e) => done(e); return () => mClient.GetTopicPathByStreamIDAsync("key", "s"); },
+        done => { mClient.GetTopicPathByPageIDCompleted += (s, e) => done(e); return () => mClient.GetTopicPathByPageIDAsync("key", "p"); },
+        done => { mClient.GetPulseSearchResultsCompleted += (s, e) => done(e); return () => mClient.GetPulseSearchResultsAsync("key", "q"); },
+        done => { mClient.ResetBrowserStatisticsCompleted += (s, e) => done(e); return () => mClient.ResetBrowserStatisticsAsync("key"); },
+        done => { mClient.ResetOperatingSystemStatisticsCompleted += (s, e) => done(e); return () => mClient.ResetOperatingSystemStatisticsAsync("key"); },
+        done => { mClient.UpdateCommentCompleted += (s, e) => done(e); return () => mClient.UpdateCommentAsync("key", "c", "s", "t"); },
+        done => { mClient.GetCommunitiesCompleted += (s, e) => done(e); return () => mClient.GetCommunitiesAsync("key"); },
+        done => { mClient.AddCommunityCompleted += (s, e) => done(e); return () => mClient.AddCommunityAsync("key", "n"); },
+        done => { mClient.DeleteCommunityCompleted += (s, e) => done(e); return () => mClient.DeleteCommunityAsync("key", "c"); },
+        done => { mClient.DeleteCommunitiesCompleted += (s, e) => done(e); return () => mClient.DeleteCommunitiesAsync("key", new[] { "c" }); },
+        done => { mClient.RenameCommunityCompleted += (s, e) => done(e); return () => mClient.RenameCommunityAsync("key", "c", "n"); },
+        done => { mClient.GetCommunityTopicsCompleted += (s, e) => done(e); return () => mClient.GetCommunityTopicsAsync("key", "c"); },
+        done => { mClient.SyncCommunityCompleted += (s, e) => done(e); return () => mClient.SyncCommunityAsync("key", "c", doc); }
+      };
+      foreach (Func<Action<AsyncCompletedEventArgs>, Action> start in async)
+        Assert.IsAssignableFrom<SoapException>(Completed<AsyncCompletedEventArgs>(done => start(done)()).Error);
+    }
   }
 }

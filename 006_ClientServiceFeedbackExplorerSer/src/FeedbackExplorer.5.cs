@@ -537,5 +537,668 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
                 this.av(this, new GetSynonymsFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetVersion", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetVersion() {
+            object[] results = this.Invoke("GetVersion", new object[0]);
+            return ((string)(results[0]));
+        }
+        
+        public void GetVersionAsync() {
+            this.GetVersionAsync(null);
+        }
+        
+        public void GetVersionAsync(object userState) {
+            if ((this.GetVersionOperationCompleted == null)) {
+                this.GetVersionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetVersionOperationCompleted);
+            }
+            this.InvokeAsync("GetVersion", new object[0], this.GetVersionOperationCompleted, userState);
+        }
+        
+        private void OnGetVersionOperationCompleted(object arg) {
+            if ((this.ax != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ax(this, new GetVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetPulseServer", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetPulseServer() {
+            object[] results = this.Invoke("GetPulseServer", new object[0]);
+            return ((string)(results[0]));
+        }
+        
+        public void GetPulseServerAsync() {
+            this.GetPulseServerAsync(null);
+        }
+        
+        public void GetPulseServerAsync(object userState) {
+            if ((this.GetPulseServerOperationCompleted == null)) {
+                this.GetPulseServerOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPulseServerOperationCompleted);
+            }
+            this.InvokeAsync("GetPulseServer", new object[0], this.GetPulseServerOperationCompleted, userState);
+        }
+        
+        private void OnGetPulseServerOperationCompleted(object arg) {
+            if ((this.ay != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ay(this, new GetPulseServerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetPulseServerActivated", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool GetPulseServerActivated() {
+            object[] results = this.Invoke("GetPulseServerActivated", new object[0]);
+            return ((bool)(results[0]));
+        }
+        
+        public void GetPulseServerActivatedAsync() {
+            this.GetPulseServerActivatedAsync(null);
+        }
+        
+        public void GetPulseServerActivatedAsync(object userState) {
+            if ((this.GetPulseServerActivatedOperationCompleted == null)) {
+                this.GetPulseServerActivatedOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPulseServerActivatedOperationCompleted);
+            }
+            this.InvokeAsync("GetPulseServerActivated", new object[0], this.GetPulseServerActivatedOperationCompleted, userState);
+        }
+        
+        private void OnGetPulseServerActivatedOperationCompleted(object arg) {
+            if ((this.az != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.az(this, new GetPulseServerActivatedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/Ping", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void Ping() {
+            this.Invoke("Ping", new object[0]);
+        }
+        
+        public void PingAsync() {
+            this.PingAsync(null);
+        }
+        
+        public void PingAsync(object userState) {
+            if ((this.PingOperationCompleted == null)) {
+                this.PingOperationCompleted = new System.Threading.SendOrPostCallback(this.OnPingOperationCompleted);
+            }
+            this.InvokeAsync("Ping", new object[0], this.PingOperationCompleted, userState);
+        }
+        
+        private void OnPingOperationCompleted(object arg) {
+            if ((this.bg != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GenerateLiveHelpKey", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GenerateLiveHelpKey() {
+            object[] results = this.Invoke("GenerateLiveHelpKey", new object[0]);
+            return ((string)(results[0]));
+        }
+        
+        public void GenerateLiveHelpKeyAsync() {
+            this.GenerateLiveHelpKeyAsync(null);
+        }
+        
+        public void GenerateLiveHelpKeyAsync(object userState) {
+            if ((this.GenerateLiveHelpKeyOperationCompleted == null)) {
+                this.GenerateLiveHelpKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGenerateLiveHelpKeyOperationCompleted);
+            }
+            this.InvokeAsync("GenerateLiveHelpKey", new object[0], this.GenerateLiveHelpKeyOperationCompleted, userState);
+        }
+        
+        private void OnGenerateLiveHelpKeyOperationCompleted(object arg) {
+            if ((this.bk != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bk(this, new GenerateLiveHelpKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/SetSynonymsFile", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SetSynonymsFile(string liveHelpKey, System.Xml.XmlNode doc) {
+            this.Invoke("SetSynonymsFile", new object[] {
+                        liveHelpKey,
+                        doc});
+        }
+        
+        public void SetSynonymsFileAsync(string liveHelpKey, System.Xml.XmlNode doc) {
+            this.SetSynonymsFileAsync(liveHelpKey, doc, null);
+        }
+        
+        public void SetSynonymsFileAsync(string liveHelpKey, System.Xml.XmlNode doc, object userState) {
+            if ((this.SetSynonymsFileOperationCompleted == null)) {
+                this.SetSynonymsFileOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSetSynonymsFileOperationCompleted);
+            }
+            this.InvokeAsync("SetSynonymsFile", new object[] {
+                        liveHelpKey,
+                        doc}, this.SetSynonymsFileOperationCompleted, userState);
+        }
+        
+        private void OnSetSynonymsFileOperationCompleted(object arg) {
+            if ((this.aw != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.aw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/ClearData", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void ClearData(string liveHelpKey) {
+            this.Invoke("ClearData", new object[] {
+                        liveHelpKey});
+        }
+        
+        public void ClearDataAsync(string liveHelpKey) {
+            this.ClearDataAsync(liveHelpKey, null);
+        }
+        
+        public void ClearDataAsync(string liveHelpKey, object userState) {
+            if ((this.ClearDataOperationCompleted == null)) {
+                this.ClearDataOperationCompleted = new System.Threading.SendOrPostCallback(this.OnClearDataOperationCompleted);
+            }
+            this.InvokeAsync("ClearData", new object[] {
+                        liveHelpKey}, this.ClearDataOperationCompleted, userState);
+        }
+        
+        private void OnClearDataOperationCompleted(object arg) {
+            if ((this.bd != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bd(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/PerformTest", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string PerformTest(string liveHelpKey) {
+            object[] results = this.Invoke("PerformTest", new object[] {
+                        liveHelpKey});
+            return ((string)(results[0]));
+        }
+        
+        public void PerformTestAsync(string liveHelpKey) {
+            this.PerformTestAsync(liveHelpKey, null);
+        }
+        
+        public void PerformTestAsync(string liveHelpKey, object userState) {
+            if ((this.PerformTestOperationCompleted == null)) {
+                this.PerformTestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnPerformTestOperationCompleted);
+            }
+            this.InvokeAsync("PerformTest", new object[] {
+                        liveHelpKey}, this.PerformTestOperationCompleted, userState);
+        }
+        
+        private void OnPerformTestOperationCompleted(object arg) {
+            if ((this.be != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.be(this, new PerformTestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/SendTestEmail", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SendTestEmail(string liveHelpKey, string emailAddress) {
+            this.Invoke("SendTestEmail", new object[] {
+                        liveHelpKey,
+                        emailAddress});
+        }
+        
+        public void SendTestEmailAsync(string liveHelpKey, string emailAddress) {
+            this.SendTestEmailAsync(liveHelpKey, emailAddress, null);
+        }
+        
+        public void SendTestEmailAsync(string liveHelpKey, string emailAddress, object userState) {
+            if ((this.SendTestEmailOperationCompleted == null)) {
+                this.SendTestEmailOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSendTestEmailOperationCompleted);
+            }
+            this.InvokeAsync("SendTestEmail", new object[] {
+                        liveHelpKey,
+                        emailAddress}, this.SendTestEmailOperationCompleted, userState);
+        }
+        
+        private void OnSendTestEmailOperationCompleted(object arg) {
+            if ((this.bf != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetPulseStreamID", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetPulseStreamID(string liveHelpKey, string topicPath) {
+            object[] results = this.Invoke("GetPulseStreamID", new object[] {
+                        liveHelpKey,
+                        topicPath});
+            return ((string)(results[0]));
+        }
+        
+        public void GetPulseStreamIDAsync(string liveHelpKey, string topicPath) {
+            this.GetPulseStreamIDAsync(liveHelpKey, topicPath, null);
+        }
+        
+        public void GetPulseStreamIDAsync(string liveHelpKey, string topicPath, object userState) {
+            if ((this.GetPulseStreamIDOperationCompleted == null)) {
+                this.GetPulseStreamIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPulseStreamIDOperationCompleted);
+            }
+            this.InvokeAsync("GetPulseStreamID", new object[] {
+                        liveHelpKey,
+                        topicPath}, this.GetPulseStreamIDOperationCompleted, userState);
+        }
+        
+        private void OnGetPulseStreamIDOperationCompleted(object arg) {
+            if ((this.ba != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ba(this, new GetPulseStreamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetTopicPathByStreamID", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetTopicPathByStreamID(string liveHelpKey, string streamID) {
+            object[] results = this.Invoke("GetTopicPathByStreamID", new object[] {
+                        liveHelpKey,
+                        streamID});
+            return ((string)(results[0]));
+        }
+        
+        public void GetTopicPathByStreamIDAsync(string liveHelpKey, string streamID) {
+            this.GetTopicPathByStreamIDAsync(liveHelpKey, streamID, null);
+        }
+        
+        public void GetTopicPathByStreamIDAsync(string liveHelpKey, string streamID, object userState) {
+            if ((this.GetTopicPathByStreamIDOperationCompleted == null)) {
+                this.GetTopicPathByStreamIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTopicPathByStreamIDOperationCompleted);
+            }
+            this.InvokeAsync("GetTopicPathByStreamID", new object[] {
+                        liveHelpKey,
+                        streamID}, this.GetTopicPathByStreamIDOperationCompleted, userState);
+        }
+        
+        private void OnGetTopicPathByStreamIDOperationCompleted(object arg) {
+            if ((this.bb != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bb(this, new GetTopicPathByStreamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetTopicPathByPageID", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetTopicPathByPageID(string liveHelpKey, string pageID) {
+            object[] results = this.Invoke("GetTopicPathByPageID", new object[] {
+                        liveHelpKey,
+                        pageID});
+            return ((string)(results[0]));
+        }
+        
+        public void GetTopicPathByPageIDAsync(string liveHelpKey, string pageID) {
+            this.GetTopicPathByPageIDAsync(liveHelpKey, pageID, null);
+        }
+        
+        public void GetTopicPathByPageIDAsync(string liveHelpKey, string pageID, object userState) {
+            if ((this.GetTopicPathByPageIDOperationCompleted == null)) {
+                this.GetTopicPathByPageIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTopicPathByPageIDOperationCompleted);
+            }
+            this.InvokeAsync("GetTopicPathByPageID", new object[] {
+                        liveHelpKey,
+                        pageID}, this.GetTopicPathByPageIDOperationCompleted, userState);
+        }
+        
+        private void OnGetTopicPathByPageIDOperationCompleted(object arg) {
+            if ((this.bc != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bc(this, new GetTopicPathByPageIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetPulseSearchResults", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Xml.XmlNode GetPulseSearchResults(string liveHelpKey, string query) {
+            object[] results = this.Invoke("GetPulseSearchResults", new object[] {
+                        liveHelpKey,
+                        query});
+            return ((System.Xml.XmlNode)(results[0]));
+        }
+        
+        public void GetPulseSearchResultsAsync(string liveHelpKey, string query) {
+            this.GetPulseSearchResultsAsync(liveHelpKey, query, null);
+        }
+        
+        public void GetPulseSearchResultsAsync(string liveHelpKey, string query, object userState) {
+            if ((this.GetPulseSearchResultsOperationCompleted == null)) {
+                this.GetPulseSearchResultsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPulseSearchResultsOperationCompleted);
+            }
+            this.InvokeAsync("GetPulseSearchResults", new object[] {
+                        liveHelpKey,
+                        query}, this.GetPulseSearchResultsOperationCompleted, userState);
+        }
+        
+        private void OnGetPulseSearchResultsOperationCompleted(object arg) {
+            if ((this.bs != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bs(this, new GetPulseSearchResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/ResetBrowserStatistics", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void ResetBrowserStatistics(string liveHelpKey) {
+            this.Invoke("ResetBrowserStatistics", new object[] {
+                        liveHelpKey});
+        }
+        
+        public void ResetBrowserStatisticsAsync(string liveHelpKey) {
+            this.ResetBrowserStatisticsAsync(liveHelpKey, null);
+        }
+        
+        public void ResetBrowserStatisticsAsync(string liveHelpKey, object userState) {
+            if ((this.ResetBrowserStatisticsOperationCompleted == null)) {
+                this.ResetBrowserStatisticsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnResetBrowserStatisticsOperationCompleted);
+            }
+            this.InvokeAsync("ResetBrowserStatistics", new object[] {
+                        liveHelpKey}, this.ResetBrowserStatisticsOperationCompleted, userState);
+        }
+        
+        private void OnResetBrowserStatisticsOperationCompleted(object arg) {
+            if ((this.bh != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/ResetOperatingSystemStatistics", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void ResetOperatingSystemStatistics(string liveHelpKey) {
+            this.Invoke("ResetOperatingSystemStatistics", new object[] {
+                        liveHelpKey});
+        }
+        
+        public void ResetOperatingSystemStatisticsAsync(string liveHelpKey) {
+            this.ResetOperatingSystemStatisticsAsync(liveHelpKey, null);
+        }
+        
+        public void ResetOperatingSystemStatisticsAsync(string liveHelpKey, object userState) {
+            if ((this.ResetOperatingSystemStatisticsOperationCompleted == null)) {
+                this.ResetOperatingSystemStatisticsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnResetOperatingSystemStatisticsOperationCompleted);
+            }
+            this.InvokeAsync("ResetOperatingSystemStatistics", new object[] {
+                        liveHelpKey}, this.ResetOperatingSystemStatisticsOperationCompleted, userState);
+        }
+        
+        private void OnResetOperatingSystemStatisticsOperationCompleted(object arg) {
+            if ((this.bi != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bi(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/UpdateComment", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void UpdateComment(string liveHelpKey, string commentID, string subject, string comment) {
+            this.Invoke("UpdateComment", new object[] {
+                        liveHelpKey,
+                        commentID,
+                        subject,
+                        comment});
+        }
+        
+        public void UpdateCommentAsync(string liveHelpKey, string commentID, string subject, string comment) {
+            this.UpdateCommentAsync(liveHelpKey, commentID, subject, comment, null);
+        }
+        
+        public void UpdateCommentAsync(string liveHelpKey, string commentID, string subject, string comment, object userState) {
+            if ((this.UpdateCommentOperationCompleted == null)) {
+                this.UpdateCommentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateCommentOperationCompleted);
+            }
+            this.InvokeAsync("UpdateComment", new object[] {
+                        liveHelpKey,
+                        commentID,
+                        subject,
+                        comment}, this.UpdateCommentOperationCompleted, userState);
+        }
+        
+        private void OnUpdateCommentOperationCompleted(object arg) {
+            if ((this.bj != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetCommunities", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Xml.XmlNode GetCommunities(string liveHelpKey) {
+            object[] results = this.Invoke("GetCommunities", new object[] {
+                        liveHelpKey});
+            return ((System.Xml.XmlNode)(results[0]));
+        }
+        
+        public void GetCommunitiesAsync(string liveHelpKey) {
+            this.GetCommunitiesAsync(liveHelpKey, null);
+        }
+        
+        public void GetCommunitiesAsync(string liveHelpKey, object userState) {
+            if ((this.GetCommunitiesOperationCompleted == null)) {
+                this.GetCommunitiesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetCommunitiesOperationCompleted);
+            }
+            this.InvokeAsync("GetCommunities", new object[] {
+                        liveHelpKey}, this.GetCommunitiesOperationCompleted, userState);
+        }
+        
+        private void OnGetCommunitiesOperationCompleted(object arg) {
+            if ((this.bl != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bl(this, new GetCommunitiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/AddCommunity", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string AddCommunity(string liveHelpKey, string name) {
+            object[] results = this.Invoke("AddCommunity", new object[] {
+                        liveHelpKey,
+                        name});
+            return ((string)(results[0]));
+        }
+        
+        public void AddCommunityAsync(string liveHelpKey, string name) {
+            this.AddCommunityAsync(liveHelpKey, name, null);
+        }
+        
+        public void AddCommunityAsync(string liveHelpKey, string name, object userState) {
+            if ((this.AddCommunityOperationCompleted == null)) {
+                this.AddCommunityOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddCommunityOperationCompleted);
+            }
+            this.InvokeAsync("AddCommunity", new object[] {
+                        liveHelpKey,
+                        name}, this.AddCommunityOperationCompleted, userState);
+        }
+        
+        private void OnAddCommunityOperationCompleted(object arg) {
+            if ((this.bm != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bm(this, new AddCommunityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/DeleteCommunity", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void DeleteCommunity(string liveHelpKey, string communityID) {
+            this.Invoke("DeleteCommunity", new object[] {
+                        liveHelpKey,
+                        communityID});
+        }
+        
+        public void DeleteCommunityAsync(string liveHelpKey, string communityID) {
+            this.DeleteCommunityAsync(liveHelpKey, communityID, null);
+        }
+        
+        public void DeleteCommunityAsync(string liveHelpKey, string communityID, object userState) {
+            if ((this.DeleteCommunityOperationCompleted == null)) {
+                this.DeleteCommunityOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeleteCommunityOperationCompleted);
+            }
+            this.InvokeAsync("DeleteCommunity", new object[] {
+                        liveHelpKey,
+                        communityID}, this.DeleteCommunityOperationCompleted, userState);
+        }
+        
+        private void OnDeleteCommunityOperationCompleted(object arg) {
+            if ((this.bn != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/DeleteCommunities", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void DeleteCommunities(string liveHelpKey, string[] communityIDs) {
+            this.Invoke("DeleteCommunities", new object[] {
+                        liveHelpKey,
+                        communityIDs});
+        }
+        
+        public void DeleteCommunitiesAsync(string liveHelpKey, string[] communityIDs) {
+            this.DeleteCommunitiesAsync(liveHelpKey, communityIDs, null);
+        }
+        
+        public void DeleteCommunitiesAsync(string liveHelpKey, string[] communityIDs, object userState) {
+            if ((this.DeleteCommunitiesOperationCompleted == null)) {
+                this.DeleteCommunitiesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeleteCommunitiesOperationCompleted);
+            }
+            this.InvokeAsync("DeleteCommunities", new object[] {
+                        liveHelpKey,
+                        communityIDs}, this.DeleteCommunitiesOperationCompleted, userState);
+        }
+        
+        private void OnDeleteCommunitiesOperationCompleted(object arg) {
+            if ((this.bo != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/RenameCommunity", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void RenameCommunity(string liveHelpKey, string communityID, string name) {
+            this.Invoke("RenameCommunity", new object[] {
+                        liveHelpKey,
+                        communityID,
+                        name});
+        }
+        
+        public void RenameCommunityAsync(string liveHelpKey, string communityID, string name) {
+            this.RenameCommunityAsync(liveHelpKey, communityID, name, null);
+        }
+        
+        public void RenameCommunityAsync(string liveHelpKey, string communityID, string name, object userState) {
+            if ((this.RenameCommunityOperationCompleted == null)) {
+                this.RenameCommunityOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRenameCommunityOperationCompleted);
+            }
+            this.InvokeAsync("RenameCommunity", new object[] {
+                        liveHelpKey,
+                        communityID,
+                        name}, this.RenameCommunityOperationCompleted, userState);
+        }
+        
+        private void OnRenameCommunityOperationCompleted(object arg) {
+            if ((this.bp != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/GetCommunityTopics", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Xml.XmlNode GetCommunityTopics(string liveHelpKey, string communityID) {
+            object[] results = this.Invoke("GetCommunityTopics", new object[] {
+                        liveHelpKey,
+                        communityID});
+            return ((System.Xml.XmlNode)(results[0]));
+        }
+        
+        public void GetCommunityTopicsAsync(string liveHelpKey, string communityID) {
+            this.GetCommunityTopicsAsync(liveHelpKey, communityID, null);
+        }
+        
+        public void GetCommunityTopicsAsync(string liveHelpKey, string communityID, object userState) {
+            if ((this.GetCommunityTopicsOperationCompleted == null)) {
+                this.GetCommunityTopicsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetCommunityTopicsOperationCompleted);
+            }
+            this.InvokeAsync("GetCommunityTopics", new object[] {
+                        liveHelpKey,
+                        communityID}, this.GetCommunityTopicsOperationCompleted, userState);
+        }
+        
+        private void OnGetCommunityTopicsOperationCompleted(object arg) {
+            if ((this.bq != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bq(this, new GetCommunityTopicsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/SyncCommunity", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SyncCommunity(string liveHelpKey, string communityID, System.Xml.XmlNode topics) {
+            this.Invoke("SyncCommunity", new object[] {
+                        liveHelpKey,
+                        communityID,
+                        topics});
+        }
+        
+        public void SyncCommunityAsync(string liveHelpKey, string communityID, System.Xml.XmlNode topics) {
+            this.SyncCommunityAsync(liveHelpKey, communityID, topics, null);
+        }
+        
+        public void SyncCommunityAsync(string liveHelpKey, string communityID, System.Xml.XmlNode topics, object userState) {
+            if ((this.SyncCommunityOperationCompleted == null)) {
+                this.SyncCommunityOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSyncCommunityOperationCompleted);
+            }
+            this.InvokeAsync("SyncCommunity", new object[] {
+                        liveHelpKey,
+                        communityID,
+                        topics}, this.SyncCommunityOperationCompleted, userState);
+        }
+        
+        private void OnSyncCommunityOperationCompleted(object arg) {
+            if ((this.br != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.br(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/IsKeyExpired", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsKeyExpired(string liveHelpKey) {
+            object[] results = this.Invoke("IsKeyExpired", new object[] {
+                        liveHelpKey});
+            return ((bool)(results[0]));
+        }
+        
+        public void IsKeyExpiredAsync(string liveHelpKey) {
+            this.IsKeyExpiredAsync(liveHelpKey, null);
+        }
+        
+        public void IsKeyExpiredAsync(string liveHelpKey, object userState) {
+            if ((this.IsKeyExpiredOperationCompleted == null)) {
+                this.IsKeyExpiredOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIsKeyExpiredOperationCompleted);
+            }
+            this.InvokeAsync("IsKeyExpired", new object[] {
+                        liveHelpKey}, this.IsKeyExpiredOperationCompleted, userState);
+        }
+        
+        private void OnIsKeyExpiredOperationCompleted(object arg) {
+            if ((this.bt != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bt(this, new IsKeyExpiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://feedback.example/IsInTrial", RequestNamespace="http://feedback.example/", ResponseNamespace="http://feedback.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsInTrial(string liveHelpKey) {
+            object[] results = this.Invoke("IsInTrial", new object[] {
+                        liveHelpKey});
+            return ((bool)(results[0]));
+        }
+        
+        public void IsInTrialAsync(string liveHelpKey) {
+            this.IsInTrialAsync(liveHelpKey, null);
+        }
+        
+        public void IsInTrialAsync(string liveHelpKey, object userState) {
+            if ((this.IsInTrialOperationCompleted == null)) {
+                this.IsInTrialOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIsInTrialOperationCompleted);
+            }
+            this.InvokeAsync("IsInTrial", new object[] {
+                        liveHelpKey}, this.IsInTrialOperationCompleted, userState);
+        }
+        
+        private void OnIsInTrialOperationCompleted(object arg) {
+            if ((this.bu != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.bu(this, new IsInTrialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }
