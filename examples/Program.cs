@@ -25,6 +25,8 @@ namespace Examples {
           return Linq(args);
         case "feedback":
           return Feedback(args);
+        case "xps":
+          return Xps(args);
         case "install":
         case "uninstall":
           return Install(args[0] == "install");
@@ -34,7 +36,8 @@ namespace Examples {
             "       Examples.exe sqlite FILE TEXT\n" +
             "       Examples.exe linq FILE.sdf\n" +
             "       Examples.exe install|uninstall\n" +
-            "       Examples.exe feedback URL");
+            "       Examples.exe feedback URL\n" +
+            "       Examples.exe xps FILE.xps");
           return 2;
       }
     }
@@ -136,6 +139,16 @@ namespace Examples {
       Console.WriteLine(client.GetTopicComments("topic-1", user, "reader").OuterXml);
       client.SubmitRating("topic-1", 4, "Helpful");
       Console.WriteLine(client.GetAverageRating("topic-1").OuterXml);
+      return 0;
+    }
+
+    /// <summary>
+    /// Writes the XPS kit's test page into FILE.xps. It needs WPF, which runs on Windows only.
+    /// </summary>
+    static int Xps(string[] args) {
+      using (TELTATRO.XpsKit.XpsDocumentWriterWrapper writer = new TELTATRO.XpsKit.XpsDocumentWriterWrapper(new Url(System.IO.Path.GetFullPath(args[1]))))
+        writer.RunTest();
+      Console.WriteLine("wrote {0}", args[1]);
       return 0;
     }
   }
