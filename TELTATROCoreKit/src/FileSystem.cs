@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -69,9 +70,10 @@ namespace TELTATRO.CoreKit {
     /// </summary>
     public UrlList CollectFiles(IUrl folder, string patterns, FileTreeOperation operation) {
       UrlList urls = new UrlList();
+      List<Regex> regs = StringHelpers.GetRegexListFromWildcards(patterns);
       foreach (string path in Directory.GetFiles(folder.ToFileSystemPath())) {
         Url url = new Url(path);
-        foreach (Regex exp in StringHelpers.GetRegexListFromWildcards(patterns)) {
+        foreach (Regex exp in regs) {
           if (exp.IsMatch(url.Name)) {
             urls.Add(url);
             break;
