@@ -41,7 +41,7 @@ namespace TELTATRO.CoreKit {
       if (b.IsFolder) {
         mScheme = b.mScheme;
         mPackage = b.mPackage;
-        mPath = b.mPath + mPath.TrimStart('/');
+        mPath = b.FolderPath + mPath.TrimStart('/');
       } else {
         mScheme = cmZipScheme;
         mPackage = b.IsZipFile ? b.mPackage : b.mPath;
@@ -65,6 +65,13 @@ namespace TELTATRO.CoreKit {
     public string Scheme {
       get { return mScheme; }
       set { mScheme = value; }
+    }
+
+    /// <summary>
+    /// The path as a folder: with its closing '/', empty for an empty path.
+    /// </summary>
+    private string FolderPath {
+      get { return mPath.Length == 0 || mPath.EndsWith("/") ? mPath : mPath + "/"; }
     }
 
     private bool IsFolder {
@@ -131,7 +138,7 @@ namespace TELTATRO.CoreKit {
       if (folder == null || folder.IsEmpty || !folder.IsPrefixOf(this))
         return this;
       Url f = folder.ToUrl();
-      string prefix = f.mPath.EndsWith("/") ? f.mPath : f.mPath + "/";
+      string prefix = f.FolderPath;
       return new Url(cmFileScheme, null, (mPath + "/").Length == prefix.Length ? "" : mPath.Substring(prefix.Length));
     }
 
@@ -140,8 +147,7 @@ namespace TELTATRO.CoreKit {
     }
 
     public IUrl AddFile(string name) {
-      string folder = mPath.Length == 0 || mPath.EndsWith("/") ? mPath : mPath + "/";
-      return new Url(mScheme, mPackage, folder + Normalize(name).TrimStart('/'));
+      return new Url(mScheme, mPackage, FolderPath + Normalize(name).TrimStart('/'));
     }
 
     public IUrl AddFile(string name, string extension) {
@@ -175,8 +181,7 @@ namespace TELTATRO.CoreKit {
       Url u = url.ToUrl();
       if (u.mScheme != mScheme || u.mPackage != mPackage)
         return false;
-      string prefix = mPath.Length == 0 || mPath.EndsWith("/") ? mPath : mPath + "/";
-      return u.mPath.StartsWith(prefix, StringComparison.Ordinal) || u.mPath + "/" == prefix;
+      return u.mPath.StartsWith(FolderPath, StringComparison.Ordinal) || u.mPath + "/" == FolderPath;
     }
 
     public bool EqualsPlain(IUrl url) {
