@@ -40,9 +40,12 @@ namespace System.Data.SqlServerCe {
       get { return mInner; }
     }
 
+    private static string DataSourceOf(string connectionString) {
+      return (string)new DbConnectionStringBuilder { ConnectionString = connectionString }["Data Source"];
+    }
+
     internal static SQLiteConnection OpenFile(string connectionString) {
-      DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
-      SQLiteConnection connection = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = (string)builder["Data Source"] }.ToString());
+      SQLiteConnection connection = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = DataSourceOf(connectionString) }.ToString());
       connection.Open();
       return connection;
     }
@@ -87,7 +90,7 @@ namespace System.Data.SqlServerCe {
     }
 
     public override string DataSource {
-      get { return (string)new DbConnectionStringBuilder { ConnectionString = mConnectionString }["Data Source"]; }
+      get { return DataSourceOf(mConnectionString); }
     }
 
     public override string ServerVersion {
