@@ -56,6 +56,7 @@ namespace Tests {
       Assert.Equal("streamed", Read(package, "stream.txt"));
       Assert.True(package.DoesFileExist(At("p.pkg").AddZipFile("text.txt")));
       Assert.False(package.DoesFileExist(new Url("missing.txt")));
+      Assert.False(package.DoesFileExist(At("p.pkg").AddZipFile("")));
       Assert.Throws<IOException>(() => package.AddFile(new Url("x.txt"), "read-only"));
       package.Close();
 
@@ -112,13 +113,13 @@ namespace Tests {
     [Fact]
     public void ExtractToWritesRootAndResourcesBesideIt() {
       FilePackage package = CreateWith("p.pkg", "_Root.htm", "Resources/Images/a.png");
-      File.WriteAllText(WriteFile("out/Resources/Images/a.png", "old").ToFileSystemPath(), "old");
-      package.ExtractTo(At("out/topic.htm"), DeleteOldAction.KeepExisting);
-      Assert.Equal("text of _Root.htm", File.ReadAllText(At("out/topic.htm").ToFileSystemPath()));
-      Assert.Equal("old", File.ReadAllText(At("out/Resources/Images/a.png").ToFileSystemPath()));
-
       package.ExtractTo(At("out/topic.htm"), DeleteOldAction.DoNotKeepExisting);
+      Assert.Equal("text of _Root.htm", File.ReadAllText(At("out/topic.htm").ToFileSystemPath()));
       Assert.Equal("text of Resources/Images/a.png", File.ReadAllText(At("out/Resources/Images/a.png").ToFileSystemPath()));
+
+      File.WriteAllText(At("out/Resources/Images/a.png").ToFileSystemPath(), "old");
+      package.ExtractTo(At("out/topic.htm"), DeleteOldAction.KeepExisting);
+      Assert.Equal("old", File.ReadAllText(At("out/Resources/Images/a.png").ToFileSystemPath()));
 
       package.ExtractFile(new Url("Resources/Images/a.png"), At("single/copy.png"));
       Assert.Equal("text of Resources/Images/a.png", File.ReadAllText(At("single/copy.png").ToFileSystemPath()));
@@ -179,8 +180,8 @@ namespace Tests {
     public void SetStreamAndDeleteFileKeepTheInfoDocumentInStep() {
       FilePackage package = CreateWith("p.pkg", "a.htm", "b.htm");
       package.AddFile(new Url("_Meta.xml"), "<FilePackageInfo><ContentFiles><File Url='a.htm' Title='A'/><File Url='b.htm' Title='B'/></ContentFiles><BaggageFiles/></FilePackageInfo>");
-      package.SetStream(At("p.pkg").AddZipFile("a.htm"), new MemoryStream(Encoding.UTF8.GetBytes("new text of a")));
-      Assert.Equal("new text of a", Read(package, "a.htm"));
+      package.SetStream(At("p.pkg").AddZipFile("a.htm"), new MemoryStream(Encoding.UTF8.GetBytes("short")));
+      Assert.Equal("short", Read(package, "a.htm"));
 
       package.DeleteFile(new Url("a.htm"));
       Assert.False(package.DoesFileExist(new Url("a.htm")));

@@ -578,8 +578,8 @@ namespace TELTATRO.FilePackageKit {
       return mInfoDocument;
     }
     /// <summary>
-    /// Overwrites an existing part from the start of from. The part must already exist, since it is
-    /// opened with FileMode.Open.
+    /// Replaces the content of an existing part with from, read from its start. The part must
+    /// already exist.
     /// </summary>
     public void SetStream(IUrl url, Stream from) {
       url = url.ToPathOnly();
@@ -590,7 +590,7 @@ namespace TELTATRO.FilePackageKit {
       }
 
       from.Position = 0;
-      using (Stream target = GetStream(url, FileMode.Open, FileAccess.ReadWrite)) {
+      using (Stream target = GetStream(url, FileMode.Create, FileAccess.ReadWrite)) {
         FileSystem.Shared.CopyToStream(from, target);
         mChangeTimeMap[rel] = DateTime.Now;
       }

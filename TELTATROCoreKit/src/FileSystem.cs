@@ -50,6 +50,7 @@ namespace TELTATRO.CoreKit {
     }
 
     public void WriteToDisk(Stream source, IUrl url) {
+      CreateDirectory(url.ToFolder());
       using (Stream target = File.Create(url.ToFileSystemPath())) {
         CopyToStream(source, target);
       }

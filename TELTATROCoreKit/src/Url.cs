@@ -163,14 +163,15 @@ namespace TELTATRO.CoreKit {
     }
 
     /// <summary>
-    /// Returns the entry inside the package as a relative url, or null when this is no mczip url.
+    /// Returns the entry inside the package as a relative url, or null when this is no mczip url
+    /// or names no entry.
     /// </summary>
     public IUrl SplitPackageUrl(out IUrl packageUrl) {
       packageUrl = null;
       if (!IsZipFile)
         return null;
       packageUrl = new Url(mPackage);
-      return new Url(mPath);
+      return mPath.Length == 0 ? null : new Url(mPath);
     }
 
     public IUrl TryGetFileArchiveRootUrl() {
