@@ -72,8 +72,14 @@ namespace Tests {
       SharedDataContext made = db.CreateSharedDataContext();
       Assert.NotSame(made, db.CreateSharedDataContext());
       db.SetDataContext(made);
+      Assert.Same(made, db.DataContext);
       db.RenewDataContext();
       Assert.Contains("after Dispose", Assert.ThrowsAny<Exception>(() => made.ExecuteCommand("SELECT 1")).Message);
+      db.DataContext.ExecuteCommand("CREATE TABLE Notes (Text TEXT)");
+      db.Close();
+      db = Open(false);
+      db.DataContext.ExecuteCommand("INSERT INTO Notes VALUES ({0})", "again");
+      Assert.Equal(1, Count(db, "Notes"));
       db.Close();
 
       LinqSqlServerCompactDatabaseWrapper shared = Open(true);

@@ -132,6 +132,12 @@ namespace TELTATRO.LinqKit
         {
             get
             {
+                // Without sharing, this wrapper's own context (from Connect, SetDataContext or
+                // RenewDataContext) is returned; the cache serves sharing wrappers only.
+                if (!ShareDataContexts)
+                {
+                    return mDataContext;
+                }
                 var key = ContextKey;
                 if (key == null)
                 {
@@ -140,9 +146,7 @@ namespace TELTATRO.LinqKit
 
                 lock (DataContexts)
                 {
-                    // TryGetValue writes mDataContext even when it returns false, and the next
-                    // line then overwrites it. Each wrapper that reads this property therefore
-                    // points at the cached context for its connection string.
+                    // A sharing wrapper points at the cached context for its connection string.
                     if (!DataContexts.TryGetValue(key, out mDataContext))
                     {
                         // A context created here starts at a count of zero. Only

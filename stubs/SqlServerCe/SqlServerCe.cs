@@ -146,8 +146,11 @@ namespace System.Data.SqlServerCe {
       Inner.Rollback();
     }
 
+    /// <summary>
+    /// Does nothing once the connection is closed.
+    /// </summary>
     protected override void Dispose(bool disposing) {
-      if (disposing)
+      if (disposing && mConnection.State != ConnectionState.Closed)
         Inner.Dispose();
       base.Dispose(disposing);
     }
