@@ -279,16 +279,18 @@ namespace TELTATRO.FilePackageKit {
         ExecContext.ThrowOnAborted();
         if (skipVnd && part.ContentType.StartsWith("application/vnd")) {
           ExecContext.IncProgress2(1);
+          n++;
           continue;
         }
         IUrl url = folder.AddFile(part.Uri.ToString());
         ExecContext.LogStandard(S.Get(43, "Unpacking {0}"), url.ToFileSystemPath());
         FileSystem.Shared.CreateDirectory(url.ToFolder());
-        FileSystem.Shared.WriteToDisk(part.GetStream(), url);
+        using (Stream partStream = part.GetStream())
+          FileSystem.Shared.WriteToDisk(partStream, url);
         ExecContext.IncProgress2(1);
 
         n++;
-        if (n == 5000) {
+        if (n >= 5000) {
           ContinueUnpack(folder, skipVnd, n);
           break;
         }
@@ -298,8 +300,8 @@ namespace TELTATRO.FilePackageKit {
     /// <summary>
     /// Closes and reopens the package with the access and share mode of the last Load. It then
     /// walks the parts again, passing over the first startIndex entries unwritten, and hands off
-    /// once more every further 5000 writes. With startIndex 5000, parts 0 to 4999 are passed over
-    /// and the next hand-off comes at 10000.
+    /// once more every further 5000 entries, skipped ones included. With startIndex 5000, parts 0
+    /// to 4999 are passed over and the next hand-off comes at 10000.
     /// </summary>
     private void ContinueUnpack(IUrl folder, bool skipVnd, int startIndex) {
       mPackage.Close();
@@ -316,16 +318,18 @@ namespace TELTATRO.FilePackageKit {
         ExecContext.ThrowOnAborted();
         if (skipVnd && part.ContentType.StartsWith("application/vnd")) {
           ExecContext.IncProgress2(1);
+          n++;
           continue;
         }
         IUrl url = folder.AddFile(part.Uri.ToString());
         ExecContext.LogStandard(S.Get(43, "Unpacking {0}"), url.ToFileSystemPath());
         FileSystem.Shared.CreateDirectory(url.ToFolder());
-        FileSystem.Shared.WriteToDisk(part.GetStream(), url);
+        using (Stream partStream = part.GetStream())
+          FileSystem.Shared.WriteToDisk(partStream, url);
         ExecContext.IncProgress2(1);
 
         n++;
-        if (n == m) {
+        if (n >= m) {
           ContinueUnpack(folder, skipVnd, n);
           break;
         }
@@ -430,7 +434,8 @@ namespace TELTATRO.FilePackageKit {
       if (sourcePackage.InfoDocument == null)
         return;
       foreach (IUrl url in sourcePackage.InfoDocument.BaggageFiles) {
-        AddBaggageFile(url, source.GetStream(url));
+        using (Stream stream = source.GetStream(url))
+          AddBaggageFile(url, stream);
       }
     }
 
@@ -573,7 +578,8 @@ namespace TELTATRO.FilePackageKit {
       mInfoDocument.SourceUrl = metaUrl;
       mInfoDocument.Package = this;
       if (DoesFileExist(metaUrl)) {
-        mInfoDocument.Load(GetStream(metaUrl));
+        using (Stream meta = GetStream(metaUrl))
+          mInfoDocument.Load(meta);
       }
       return mInfoDocument;
     }
@@ -662,7 +668,7 @@ namespace TELTATRO.FilePackageKit {
           FieldInfo fi = typeof(ZipPackage).GetField("_zipArchive", bindingFlags);
           Object v = fi.GetValue(mPackage);
           MethodInfo mi = v.GetType().GetMethod("GetFile", bindingFlags);
-          object ri = mi.Invoke(v, new object[] { url.ToString() });
+          object ri = mi.Invoke(v, new object[] { rel.ToString() });
           MethodInfo mi2 = ri.GetType().GetMethod("GetStream", bindingFlags);
           Stream stm = (Stream)mi2.Invoke(ri, new object[] { mode, access });
 
@@ -705,7 +711,7 @@ namespace TELTATRO.FilePackageKit {
           FieldInfo fi = typeof(ZipPackage).GetField("_zipArchive", bindingFlags);
           Object v = fi.GetValue(mPackage);
           MethodInfo mi = v.GetType().GetMethod("FileExists", bindingFlags);
-          object e = mi.Invoke(v, new object[] { url.ToString() });
+          object e = mi.Invoke(v, new object[] { rel1.ToString() });
 
           bool ret = Value.GetBooleanValue(e, false);
           return ret;
