@@ -63,10 +63,15 @@ namespace Tests {
     }
 
     [Fact]
-    public void UninstallRemovesTheStateFileIfThere() {
+    public void UninstallRemovesTheExtensionAndTheStateFileIfThere() {
       HelpViewerCustomInstaller installer = Installer();
       IDictionary state = new Hashtable();
+      installer.Install(state);
+      installer.Commit(state);
+      File.WriteAllText(StateFile, "state");
       installer.Uninstall(state);
+      Assert.Null(Registered(".mchelp"));
+      Assert.Null(Registered("TELTATRO.DotNetHelpSystem"));
       Assert.False(File.Exists(StateFile));
       installer.Uninstall(state);
     }

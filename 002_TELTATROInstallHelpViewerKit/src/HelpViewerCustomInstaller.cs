@@ -110,6 +110,8 @@ namespace TELTATRO.InstallHelpViewerKit
 
         protected void RunUninstallScript()
         {
+            LogLine("Unregistering file extensions...");
+            HelpViewerFileExtensions.Uninstall();
             RemoveInstallStateFile();
         }
 

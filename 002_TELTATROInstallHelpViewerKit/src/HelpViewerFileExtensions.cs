@@ -17,6 +17,14 @@ namespace TELTATRO.InstallHelpViewerKit
             Registry.RegisterFileExtension("mchelp", "TELTATRO.DotNetHelpSystem", "DotNetHelp");
         }
 
+        /// <summary>
+        /// Removes the association that Install made; runs from the installer's uninstall step.
+        /// </summary>
+        public static void Uninstall()
+        {
+            Registry.UnregisterFileExtension("mchelp", "TELTATRO.DotNetHelpSystem");
+        }
+
 
         #endregion
 

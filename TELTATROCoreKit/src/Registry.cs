@@ -12,5 +12,14 @@ namespace TELTATRO.CoreKit {
       using (RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(progId))
         key.SetValue("", description);
     }
+
+    /// <summary>
+    /// Removes what RegisterFileExtension wrote for extension and progId; keys already gone are
+    /// passed over.
+    /// </summary>
+    public static void UnregisterFileExtension(string extension, string progId) {
+      Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree("." + extension.TrimStart('.'), false);
+      Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(progId, false);
+    }
   }
 }
