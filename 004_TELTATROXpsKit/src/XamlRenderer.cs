@@ -67,6 +67,9 @@ namespace TELTATRO.XpsKit
 
       if (url.HasExtensionIn("xps;exps"))
       {
+        if (mXpsDocument != null)
+          mXpsDocument.Close();
+        mCanvas = null;
         mXpsDocument = new XpsDocument(url.ToFileSystemPath(), FileAccess.Read);
         FixedDocumentSequence seq = mXpsDocument.GetFixedDocumentSequence();
         DocumentPage page = seq.DocumentPaginator.GetPage(0);
@@ -190,8 +193,9 @@ namespace TELTATRO.XpsKit
       
       if (mCanvas != null)
       {
-        scalex = (double)w / mCanvas.Width;
-        scaley = (double)h / mCanvas.Height;
+        // A canvas without a size is drawn at its preferred size, as LoadCanvas sets it.
+        scalex = (double)w / (double.IsNaN(mCanvas.Width) ? mPreferredSize.Width : mCanvas.Width);
+        scaley = (double)h / (double.IsNaN(mCanvas.Height) ? mPreferredSize.Height : mCanvas.Height);
       }
       else
       {

@@ -84,6 +84,8 @@ namespace TELTATRO.XpsKit
     public FixedDocument OpenFixedDocument()
     {
       mFixedDocument = new FixedDocument();
+      // Page painters are indexed by page, so a new document starts a new list.
+      mDrawPageDelegates.Clear();
       return mFixedDocument;
     }
 
