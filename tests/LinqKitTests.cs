@@ -51,12 +51,20 @@ namespace Tests {
       Assert.Same(shared, second.DataContext);
       Assert.Equal(first.ContextKey, shared.Key);
       Assert.Equal(2, shared.RefCount);
+      LinqSqlServerCompactDatabaseWrapper third = Open(true);
 
       shared.IsStale = true;
       SharedDataContext fresh = second.DataContext;
       Assert.NotSame(shared, fresh);
-      Assert.Equal(2, fresh.RefCount);
+      Assert.Equal(3, fresh.RefCount);
       Assert.Same(fresh, first.DataContext);
+      third.Close();
+      third.Close();
+      Assert.Equal(2, fresh.RefCount);
+      third.Connect();
+      Assert.True(third.IsOpen);
+      Assert.Equal(3, fresh.RefCount);
+      third.Close();
 
       first.Close();
       Assert.Equal(1, fresh.RefCount);

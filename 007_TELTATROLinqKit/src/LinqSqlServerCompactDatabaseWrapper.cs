@@ -22,7 +22,7 @@ namespace TELTATRO.LinqKit
         #region Private properties
 
         /// <summary>Stores the data contexts.</summary>
-        private static Dictionary<string, SharedDataContext> smDataContexts;
+        private static Dictionary<string, SharedDataContext> smDataContexts = new Dictionary<string, SharedDataContext>();
 
         /// <summary>The non thread safe data context where sharing is not active.</summary>
         private SharedDataContext mDataContext;
@@ -75,6 +75,13 @@ namespace TELTATRO.LinqKit
                     var close = false;
                     if (ShareDataContexts)
                     {
+                        // A stale context replaced in the cache handed its count on to the one
+                        // cached now, so that one is counted down.
+                        SharedDataContext current;
+                        if (mDataContext.IsStale && DataContexts.TryGetValue(mDataContext.Key, out current))
+                        {
+                            mDataContext = current;
+                        }
                         // When the count reaches zero the context is removed from the cache and
                         // disposed. If the count was already zero, for example when it was only
                         // read through DataContext, it goes negative and the context stays cached.
@@ -106,6 +113,9 @@ namespace TELTATRO.LinqKit
                             mDataContext = null;
                         }
                     }
+                    // This wrapper lets go of a context that others still hold as well, so a second
+                    // Close does not count it down again and a later Connect joins it afresh.
+                    mDataContext = null;
                 }
             }
         }
@@ -329,6 +339,7 @@ namespace TELTATRO.LinqKit
                             var engine = new SqlCeEngine();
                             engine.LocalConnectionString = mConnection.ConnectionString;
                             engine.Upgrade();
+                            engine.Dispose();
                             mConnection.Open();
                         }
                     }

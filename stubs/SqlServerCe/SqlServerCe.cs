@@ -16,7 +16,7 @@ namespace System.Data.SqlServerCe {
     }
   }
 
-  public sealed class SqlCeEngine {
+  public sealed class SqlCeEngine : IDisposable {
     internal const int CurrentVersion = 40;
 
     public string LocalConnectionString { get; set; }
@@ -25,6 +25,9 @@ namespace System.Data.SqlServerCe {
       using (SQLiteConnection connection = SqlCeConnection.OpenFile(LocalConnectionString)) {
         SqlCeConnection.SetVersion(connection, CurrentVersion);
       }
+    }
+
+    public void Dispose() {
     }
   }
 

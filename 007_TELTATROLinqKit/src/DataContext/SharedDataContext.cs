@@ -13,6 +13,8 @@ namespace TELTATRO.LinqKit.DataContext
         /// <summary>Reference count.</summary>
         public int RefCount { get; set; }
 
+        private string mKey;
+
         /// <summary>The hashed key currently associated with the data context.</summary>
         public string Key
         {
@@ -20,8 +22,9 @@ namespace TELTATRO.LinqKit.DataContext
             {
                 // The key depends only on the connection string, so contexts over the same string
                 // share one key. It matches ContextKey in the wrapper, which lets the wrapper
-                // remove a context from its cache by this key.
-                return Connection.ConnectionString.GetHashCode().ToString("x");
+                // remove a context from its cache by this key. It is taken when the context is
+                // made, so it can still be read once the context is disposed.
+                return mKey;
             }
         }
 
@@ -55,6 +58,7 @@ namespace TELTATRO.LinqKit.DataContext
             // themselves.
             RefCount = 0;
             IsStale = false;
+            mKey = Connection.ConnectionString.GetHashCode().ToString("x");
         }
 
         /// <summary>
