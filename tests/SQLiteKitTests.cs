@@ -95,6 +95,11 @@ namespace Tests {
         db.RollBackTransaction();
         Assert.Null(db.Transaction);
         Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Notes"));
+        db.BeginTransaction();
+        db.Close();
+        db.Connect();
+        Assert.Null(db.Transaction);
+        db.Insert("after reopen");
       }
     }
 

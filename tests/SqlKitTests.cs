@@ -42,6 +42,9 @@ namespace Tests {
       Assert.Equal("secret", sql.Password);
       Assert.Equal(9, sql.ConnectTimeout);
       Assert.True(Built(new DatabaseWrapper("srv", "db", "sa", "")).IntegratedSecurity);
+      DatabaseWrapper unnamed = new DatabaseWrapper("srv", (string)null);
+      Assert.EndsWith(" on srv", unnamed.ToString());
+      Assert.Equal("", Built(unnamed).InitialCatalog);
 
       SqlConnectionStringBuilder mdf = Built(new DatabaseWrapper(new Url("/data/shop.mdf")));
       Assert.Equal(@".\SQLEXPRESS", mdf.DataSource);

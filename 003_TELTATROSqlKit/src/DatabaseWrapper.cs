@@ -428,6 +428,9 @@ namespace TELTATRO.SqlKit
       if (mDisposed) return;
       // "Leave things as good or better than you found them..."
       mDisposed = true;
+      // From the finalizer the connection, commands and transaction may be finalized already, so
+      // only an explicit Dispose closes them.
+      if (!disposing) return;
       Close();  //the logic is not there to call Close only when connect is open..
       // Closing a SqlConnection rolls back a pending transaction on the server. The object is
       // still disposed and cleared so Transaction reads null.
@@ -473,6 +476,13 @@ namespace TELTATRO.SqlKit
       // Dispose of all commands created.
       foreach (DbCommand cmd in mCommandsToDispose)
         cmd.Dispose();
+
+      // A pending transaction ends with its connection, so a later Connect starts without it.
+      if (mTransaction != null)
+      {
+        mTransaction.Dispose();
+        mTransaction = null;
+      }
 
       // mConnection is set to null only when Close succeeds; if Close throws, the object is kept.
       if (mConnection != null)
@@ -606,8 +616,7 @@ namespace TELTATRO.SqlKit
       {
         SqlConnectionStringBuilder sb2 = new SqlConnectionStringBuilder();
         sb2.DataSource = mServerName;
-        // With no name, the login's default database is used. Reading Name first stores a fallback
-        // here.
+        // With no name, the login's default database is used.
         if (mDatabaseName != null)
           sb2.InitialCatalog = mDatabaseName;
         sb2.IntegratedSecurity = mLoginSecure;
@@ -626,7 +635,9 @@ namespace TELTATRO.SqlKit
     public DbConnection OpenConnection()
     {
       // Always builds and opens a new connection and replaces mConnection, unlike Connect, which
-      // reuses the existing object.
+      // reuses the existing object. The connection it replaces is closed.
+      if (mConnection != null)
+        mConnection.Close();
       mConnection = CreateConnection();
       mConnection.Open();
       return mConnection;
@@ -715,10 +726,10 @@ namespace TELTATRO.SqlKit
     {
       get
       {
-        // The first read stores the fallback in mDatabaseName. From then on it is fixed, and the
-        // server-name connection uses it as InitialCatalog.
+        // The fallback is returned, not stored, so a connection by server name still gets no
+        // InitialCatalog.
         if (string.IsNullOrEmpty(mDatabaseName))
-          mDatabaseName = mSourceUrl == null ? System.DateTime.Now.ToString() : SourceUrl.ToFileSystemPath();
+          return mSourceUrl == null ? System.DateTime.Now.ToString() : SourceUrl.ToFileSystemPath();
         return mDatabaseName;
       }
       set
@@ -817,7 +828,7 @@ namespace TELTATRO.SqlKit
     /// The destructor...
     /// </summary>
     ~DatabaseWrapper() {
-      Dispose(true);
+      Dispose(false);
     }
     #endregion
     

@@ -96,7 +96,7 @@ namespace TELTATRO.SqlKit {
             mProgress.Value = 0;
             // A Windows Forms timer ticks on the UI thread, so OnTick may update the progress bar
             // directly.
-            mTimer = new System.Windows.Forms.Timer();
+            mTimer = new System.Windows.Forms.Timer(this.components);
             mTimer.Interval = 1000;
             mTimer.Tick += new EventHandler(OnTick);
             mTimer.Start();
