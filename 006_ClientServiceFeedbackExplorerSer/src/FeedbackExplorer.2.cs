@@ -6,34 +6,34 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
 
     public partial class FeedbackExplorer : System.Web.Services.Protocols.SoapHttpClientProtocol {
         // The handlers of the events below.
-        private GetTopics2CompletedEventHandler x;
-        private GetCshCallsCompletedEventHandler y;
-        private GetCshCalls3CompletedEventHandler z;
-        private GetBrowserStatisticsCompletedEventHandler aa;
-        private GetOSStatisticsCompletedEventHandler ab;
-        private GetSearchQueriesCompletedEventHandler ac;
-        private GetSearchQueries3CompletedEventHandler ad;
-        private GetSearchQueriesWithSpecifiedResultsCompletedEventHandler ae;
-        private GetSearchQueriesWithSpecifiedResults3CompletedEventHandler af;
-        private GetAverageRatingCompletedEventHandler ag;
-        private SubmitRatingCompletedEventHandler ah;
-        private GetTopicRatingsCompletedEventHandler ai;
-        private GetTopicRatings3CompletedEventHandler aj;
-        private GetAllTopicCommentsCompletedEventHandler ak;
-        private GetTopicCommentsCompletedEventHandler al;
-        private GetPendingCommentsCompletedEventHandler am;
-        private GetCommentsCompletedEventHandler an;
-        private GetTargetCompletedEventHandler ao;
-        private GetPulseConfigurationCompletedEventHandler ap;
-        private GetAnonymousEnabledCompletedEventHandler aq;
-        private GetServerPasswordEnabledCompletedEventHandler ar;
-        private ValidateServerPasswordCompletedEventHandler at;
-        private ConfigureTargetCompletedEventHandler au;
-        private GetSynonymsFileCompletedEventHandler av;
-        private SetSynonymsFileCompletedEventHandler aw;
-        private GetVersionCompletedEventHandler ax;
-        private GetPulseServerCompletedEventHandler ay;
-        private GetPulseServerActivatedCompletedEventHandler az;
+        private GetTopics2CompletedEventHandler getTopics2Completed;
+        private GetCshCallsCompletedEventHandler getCshCallsCompleted;
+        private GetCshCalls3CompletedEventHandler getCshCalls3Completed;
+        private GetBrowserStatisticsCompletedEventHandler getBrowserStatisticsCompleted;
+        private GetOSStatisticsCompletedEventHandler getOSStatisticsCompleted;
+        private GetSearchQueriesCompletedEventHandler getSearchQueriesCompleted;
+        private GetSearchQueries3CompletedEventHandler getSearchQueries3Completed;
+        private GetSearchQueriesWithSpecifiedResultsCompletedEventHandler getSearchQueriesWithSpecifiedResultsCompleted;
+        private GetSearchQueriesWithSpecifiedResults3CompletedEventHandler getSearchQueriesWithSpecifiedResults3Completed;
+        private GetAverageRatingCompletedEventHandler getAverageRatingCompleted;
+        private SubmitRatingCompletedEventHandler submitRatingCompleted;
+        private GetTopicRatingsCompletedEventHandler getTopicRatingsCompleted;
+        private GetTopicRatings3CompletedEventHandler getTopicRatings3Completed;
+        private GetAllTopicCommentsCompletedEventHandler getAllTopicCommentsCompleted;
+        private GetTopicCommentsCompletedEventHandler getTopicCommentsCompleted;
+        private GetPendingCommentsCompletedEventHandler getPendingCommentsCompleted;
+        private GetCommentsCompletedEventHandler getCommentsCompleted;
+        private GetTargetCompletedEventHandler getTargetCompleted;
+        private GetPulseConfigurationCompletedEventHandler getPulseConfigurationCompleted;
+        private GetAnonymousEnabledCompletedEventHandler getAnonymousEnabledCompleted;
+        private GetServerPasswordEnabledCompletedEventHandler getServerPasswordEnabledCompleted;
+        private ValidateServerPasswordCompletedEventHandler validateServerPasswordCompleted;
+        private ConfigureTargetCompletedEventHandler configureTargetCompleted;
+        private GetSynonymsFileCompletedEventHandler getSynonymsFileCompleted;
+        private SetSynonymsFileCompletedEventHandler setSynonymsFileCompleted;
+        private GetVersionCompletedEventHandler getVersionCompleted;
+        private GetPulseServerCompletedEventHandler getPulseServerCompleted;
+        private GetPulseServerActivatedCompletedEventHandler getPulseServerActivatedCompleted;
 
         /// <summary>
         /// Each completion event below forwards add and remove to a member of its own, and no two
@@ -42,13 +42,13 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         /// asynchronous request.
         /// </summary>
         public event GetTopics2CompletedEventHandler GetTopics2Completed {
-            add { x += value; }
-            remove { x -= value; }
+            add { getTopics2Completed += value; }
+            remove { getTopics2Completed -= value; }
         }
 
         public event GetCshCallsCompletedEventHandler GetCshCallsCompleted {
-            add { y += value; }
-            remove { y -= value; }
+            add { getCshCallsCompleted += value; }
+            remove { getCshCallsCompleted -= value; }
         }
 
         /// <summary>
@@ -57,33 +57,33 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         /// completes.
         /// </summary>
         public event GetCshCalls3CompletedEventHandler GetCshCalls3Completed {
-            add { z += value; }
-            remove { z -= value; }
+            add { getCshCalls3Completed += value; }
+            remove { getCshCalls3Completed -= value; }
         }
 
         public event GetBrowserStatisticsCompletedEventHandler GetBrowserStatisticsCompleted {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { getBrowserStatisticsCompleted += value; }
+            remove { getBrowserStatisticsCompleted -= value; }
         }
 
         public event GetOSStatisticsCompletedEventHandler GetOSStatisticsCompleted {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { getOSStatisticsCompleted += value; }
+            remove { getOSStatisticsCompleted -= value; }
         }
 
         public event GetSearchQueriesCompletedEventHandler GetSearchQueriesCompleted {
-            add { ac += value; }
-            remove { ac -= value; }
+            add { getSearchQueriesCompleted += value; }
+            remove { getSearchQueriesCompleted -= value; }
         }
 
         public event GetSearchQueries3CompletedEventHandler GetSearchQueries3Completed {
-            add { ad += value; }
-            remove { ad -= value; }
+            add { getSearchQueries3Completed += value; }
+            remove { getSearchQueries3Completed -= value; }
         }
 
         public event GetSearchQueriesWithSpecifiedResultsCompletedEventHandler GetSearchQueriesWithSpecifiedResultsCompleted {
-            add { ae += value; }
-            remove { ae -= value; }
+            add { getSearchQueriesWithSpecifiedResultsCompleted += value; }
+            remove { getSearchQueriesWithSpecifiedResultsCompleted -= value; }
         }
 
         /// <summary>
@@ -91,68 +91,68 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         /// are independent of each other.
         /// </summary>
         public event GetSearchQueriesWithSpecifiedResults3CompletedEventHandler GetSearchQueriesWithSpecifiedResults3Completed {
-            add { af += value; }
-            remove { af -= value; }
+            add { getSearchQueriesWithSpecifiedResults3Completed += value; }
+            remove { getSearchQueriesWithSpecifiedResults3Completed -= value; }
         }
 
         public event GetAverageRatingCompletedEventHandler GetAverageRatingCompleted {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { getAverageRatingCompleted += value; }
+            remove { getAverageRatingCompleted -= value; }
         }
 
         public event SubmitRatingCompletedEventHandler SubmitRatingCompleted {
-            add { ah += value; }
-            remove { ah -= value; }
+            add { submitRatingCompleted += value; }
+            remove { submitRatingCompleted -= value; }
         }
 
         public event GetTopicRatingsCompletedEventHandler GetTopicRatingsCompleted {
-            add { ai += value; }
-            remove { ai -= value; }
+            add { getTopicRatingsCompleted += value; }
+            remove { getTopicRatingsCompleted -= value; }
         }
 
         public event GetTopicRatings3CompletedEventHandler GetTopicRatings3Completed {
-            add { aj += value; }
-            remove { aj -= value; }
+            add { getTopicRatings3Completed += value; }
+            remove { getTopicRatings3Completed -= value; }
         }
 
         public event GetAllTopicCommentsCompletedEventHandler GetAllTopicCommentsCompleted {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { getAllTopicCommentsCompleted += value; }
+            remove { getAllTopicCommentsCompleted -= value; }
         }
 
         public event GetTopicCommentsCompletedEventHandler GetTopicCommentsCompleted {
-            add { al += value; }
-            remove { al -= value; }
+            add { getTopicCommentsCompleted += value; }
+            remove { getTopicCommentsCompleted -= value; }
         }
 
         public event GetPendingCommentsCompletedEventHandler GetPendingCommentsCompleted {
-            add { am += value; }
-            remove { am -= value; }
+            add { getPendingCommentsCompleted += value; }
+            remove { getPendingCommentsCompleted -= value; }
         }
 
         public event GetCommentsCompletedEventHandler GetCommentsCompleted {
-            add { an += value; }
-            remove { an -= value; }
+            add { getCommentsCompleted += value; }
+            remove { getCommentsCompleted -= value; }
         }
 
         public event GetTargetCompletedEventHandler GetTargetCompleted {
-            add { ao += value; }
-            remove { ao -= value; }
+            add { getTargetCompleted += value; }
+            remove { getTargetCompleted -= value; }
         }
 
         public event GetPulseConfigurationCompletedEventHandler GetPulseConfigurationCompleted {
-            add { ap += value; }
-            remove { ap -= value; }
+            add { getPulseConfigurationCompleted += value; }
+            remove { getPulseConfigurationCompleted -= value; }
         }
 
         public event GetAnonymousEnabledCompletedEventHandler GetAnonymousEnabledCompleted {
-            add { aq += value; }
-            remove { aq -= value; }
+            add { getAnonymousEnabledCompleted += value; }
+            remove { getAnonymousEnabledCompleted -= value; }
         }
 
         public event GetServerPasswordEnabledCompletedEventHandler GetServerPasswordEnabledCompleted {
-            add { ar += value; }
-            remove { ar -= value; }
+            add { getServerPasswordEnabledCompleted += value; }
+            remove { getServerPasswordEnabledCompleted -= value; }
         }
 
         /// <summary>
@@ -160,18 +160,18 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         /// GetServerPasswordEnabledCompleted.
         /// </summary>
         public event ValidateServerPasswordCompletedEventHandler ValidateServerPasswordCompleted {
-            add { at += value; }
-            remove { at -= value; }
+            add { validateServerPasswordCompleted += value; }
+            remove { validateServerPasswordCompleted -= value; }
         }
 
         public event ConfigureTargetCompletedEventHandler ConfigureTargetCompleted {
-            add { au += value; }
-            remove { au -= value; }
+            add { configureTargetCompleted += value; }
+            remove { configureTargetCompleted -= value; }
         }
 
         public event GetSynonymsFileCompletedEventHandler GetSynonymsFileCompleted {
-            add { av += value; }
-            remove { av -= value; }
+            add { getSynonymsFileCompleted += value; }
+            remove { getSynonymsFileCompleted -= value; }
         }
 
         /// <summary>
@@ -179,23 +179,23 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         /// both if both outcomes matter.
         /// </summary>
         public event SetSynonymsFileCompletedEventHandler SetSynonymsFileCompleted {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { setSynonymsFileCompleted += value; }
+            remove { setSynonymsFileCompleted -= value; }
         }
 
         public event GetVersionCompletedEventHandler GetVersionCompleted {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { getVersionCompleted += value; }
+            remove { getVersionCompleted -= value; }
         }
 
         public event GetPulseServerCompletedEventHandler GetPulseServerCompleted {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { getPulseServerCompleted += value; }
+            remove { getPulseServerCompleted -= value; }
         }
 
         public event GetPulseServerActivatedCompletedEventHandler GetPulseServerActivatedCompleted {
-            add { az += value; }
-            remove { az -= value; }
+            add { getPulseServerActivatedCompleted += value; }
+            remove { getPulseServerActivatedCompleted -= value; }
         }
     }
 }

@@ -10,27 +10,27 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
     
     public partial class FeedbackExplorer : System.Web.Services.Protocols.SoapHttpClientProtocol {
         // The handlers of the events below.
-        private GetPulseStreamIDCompletedEventHandler ba;
-        private GetTopicPathByStreamIDCompletedEventHandler bb;
-        private GetTopicPathByPageIDCompletedEventHandler bc;
-        private ClearDataCompletedEventHandler bd;
-        private PerformTestCompletedEventHandler be;
-        private SendTestEmailCompletedEventHandler bf;
-        private PingCompletedEventHandler bg;
-        private ResetBrowserStatisticsCompletedEventHandler bh;
-        private ResetOperatingSystemStatisticsCompletedEventHandler bi;
-        private UpdateCommentCompletedEventHandler bj;
-        private GenerateLiveHelpKeyCompletedEventHandler bk;
-        private GetCommunitiesCompletedEventHandler bl;
-        private AddCommunityCompletedEventHandler bm;
-        private DeleteCommunityCompletedEventHandler bn;
-        private DeleteCommunitiesCompletedEventHandler bo;
-        private RenameCommunityCompletedEventHandler bp;
-        private GetCommunityTopicsCompletedEventHandler bq;
-        private SyncCommunityCompletedEventHandler br;
-        private GetPulseSearchResultsCompletedEventHandler bs;
-        private IsKeyExpiredCompletedEventHandler bt;
-        private IsInTrialCompletedEventHandler bu;
+        private GetPulseStreamIDCompletedEventHandler getPulseStreamIDCompleted;
+        private GetTopicPathByStreamIDCompletedEventHandler getTopicPathByStreamIDCompleted;
+        private GetTopicPathByPageIDCompletedEventHandler getTopicPathByPageIDCompleted;
+        private ClearDataCompletedEventHandler clearDataCompleted;
+        private PerformTestCompletedEventHandler performTestCompleted;
+        private SendTestEmailCompletedEventHandler sendTestEmailCompleted;
+        private PingCompletedEventHandler pingCompleted;
+        private ResetBrowserStatisticsCompletedEventHandler resetBrowserStatisticsCompleted;
+        private ResetOperatingSystemStatisticsCompletedEventHandler resetOperatingSystemStatisticsCompleted;
+        private UpdateCommentCompletedEventHandler updateCommentCompleted;
+        private GenerateLiveHelpKeyCompletedEventHandler generateLiveHelpKeyCompleted;
+        private GetCommunitiesCompletedEventHandler getCommunitiesCompleted;
+        private AddCommunityCompletedEventHandler addCommunityCompleted;
+        private DeleteCommunityCompletedEventHandler deleteCommunityCompleted;
+        private DeleteCommunitiesCompletedEventHandler deleteCommunitiesCompleted;
+        private RenameCommunityCompletedEventHandler renameCommunityCompleted;
+        private GetCommunityTopicsCompletedEventHandler getCommunityTopicsCompleted;
+        private SyncCommunityCompletedEventHandler syncCommunityCompleted;
+        private GetPulseSearchResultsCompletedEventHandler getPulseSearchResultsCompleted;
+        private IsKeyExpiredCompletedEventHandler isKeyExpiredCompleted;
+        private IsInTrialCompletedEventHandler isInTrialCompleted;
 
         
         /// <summary>
@@ -39,108 +39,108 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         /// the other's handlers.
         /// </summary>
         public event GetPulseStreamIDCompletedEventHandler GetPulseStreamIDCompleted {
-            add { CombineEventHandler(ref this.ba, value); }
-            remove { RemoveEventHandler(ref this.ba, value); }
+            add { CombineEventHandler(ref this.getPulseStreamIDCompleted, value); }
+            remove { RemoveEventHandler(ref this.getPulseStreamIDCompleted, value); }
         }
         
         public event GetTopicPathByStreamIDCompletedEventHandler GetTopicPathByStreamIDCompleted {
-            add { CombineEventHandler(ref this.bb, value); }
-            remove { RemoveEventHandler(ref this.bb, value); }
+            add { CombineEventHandler(ref this.getTopicPathByStreamIDCompleted, value); }
+            remove { RemoveEventHandler(ref this.getTopicPathByStreamIDCompleted, value); }
         }
         
         public event GetTopicPathByPageIDCompletedEventHandler GetTopicPathByPageIDCompleted {
-            add { CombineEventHandler(ref this.bc, value); }
-            remove { RemoveEventHandler(ref this.bc, value); }
+            add { CombineEventHandler(ref this.getTopicPathByPageIDCompleted, value); }
+            remove { RemoveEventHandler(ref this.getTopicPathByPageIDCompleted, value); }
         }
         
         public event ClearDataCompletedEventHandler ClearDataCompleted {
-            add { CombineEventHandler(ref this.bd, value); }
-            remove { RemoveEventHandler(ref this.bd, value); }
+            add { CombineEventHandler(ref this.clearDataCompleted, value); }
+            remove { RemoveEventHandler(ref this.clearDataCompleted, value); }
         }
         
         public event PerformTestCompletedEventHandler PerformTestCompleted {
-            add { CombineEventHandler(ref this.be, value); }
-            remove { RemoveEventHandler(ref this.be, value); }
+            add { CombineEventHandler(ref this.performTestCompleted, value); }
+            remove { RemoveEventHandler(ref this.performTestCompleted, value); }
         }
         
         public event SendTestEmailCompletedEventHandler SendTestEmailCompleted {
-            add { CombineEventHandler(ref this.bf, value); }
-            remove { RemoveEventHandler(ref this.bf, value); }
+            add { CombineEventHandler(ref this.sendTestEmailCompleted, value); }
+            remove { RemoveEventHandler(ref this.sendTestEmailCompleted, value); }
         }
         
         public event PingCompletedEventHandler PingCompleted {
-            add { CombineEventHandler(ref this.bg, value); }
-            remove { RemoveEventHandler(ref this.bg, value); }
+            add { CombineEventHandler(ref this.pingCompleted, value); }
+            remove { RemoveEventHandler(ref this.pingCompleted, value); }
         }
         
         public event ResetBrowserStatisticsCompletedEventHandler ResetBrowserStatisticsCompleted {
-            add { CombineEventHandler(ref this.bh, value); }
-            remove { RemoveEventHandler(ref this.bh, value); }
+            add { CombineEventHandler(ref this.resetBrowserStatisticsCompleted, value); }
+            remove { RemoveEventHandler(ref this.resetBrowserStatisticsCompleted, value); }
         }
         
         public event ResetOperatingSystemStatisticsCompletedEventHandler ResetOperatingSystemStatisticsCompleted {
-            add { CombineEventHandler(ref this.bi, value); }
-            remove { RemoveEventHandler(ref this.bi, value); }
+            add { CombineEventHandler(ref this.resetOperatingSystemStatisticsCompleted, value); }
+            remove { RemoveEventHandler(ref this.resetOperatingSystemStatisticsCompleted, value); }
         }
         
         public event UpdateCommentCompletedEventHandler UpdateCommentCompleted {
-            add { CombineEventHandler(ref this.bj, value); }
-            remove { RemoveEventHandler(ref this.bj, value); }
+            add { CombineEventHandler(ref this.updateCommentCompleted, value); }
+            remove { RemoveEventHandler(ref this.updateCommentCompleted, value); }
         }
         
         public event GenerateLiveHelpKeyCompletedEventHandler GenerateLiveHelpKeyCompleted {
-            add { CombineEventHandler(ref this.bk, value); }
-            remove { RemoveEventHandler(ref this.bk, value); }
+            add { CombineEventHandler(ref this.generateLiveHelpKeyCompleted, value); }
+            remove { RemoveEventHandler(ref this.generateLiveHelpKeyCompleted, value); }
         }
         
         public event GetCommunitiesCompletedEventHandler GetCommunitiesCompleted {
-            add { CombineEventHandler(ref this.bl, value); }
-            remove { RemoveEventHandler(ref this.bl, value); }
+            add { CombineEventHandler(ref this.getCommunitiesCompleted, value); }
+            remove { RemoveEventHandler(ref this.getCommunitiesCompleted, value); }
         }
         
         public event AddCommunityCompletedEventHandler AddCommunityCompleted {
-            add { CombineEventHandler(ref this.bm, value); }
-            remove { RemoveEventHandler(ref this.bm, value); }
+            add { CombineEventHandler(ref this.addCommunityCompleted, value); }
+            remove { RemoveEventHandler(ref this.addCommunityCompleted, value); }
         }
         
         public event DeleteCommunityCompletedEventHandler DeleteCommunityCompleted {
-            add { CombineEventHandler(ref this.bn, value); }
-            remove { RemoveEventHandler(ref this.bn, value); }
+            add { CombineEventHandler(ref this.deleteCommunityCompleted, value); }
+            remove { RemoveEventHandler(ref this.deleteCommunityCompleted, value); }
         }
         
         public event DeleteCommunitiesCompletedEventHandler DeleteCommunitiesCompleted {
-            add { CombineEventHandler(ref this.bo, value); }
-            remove { RemoveEventHandler(ref this.bo, value); }
+            add { CombineEventHandler(ref this.deleteCommunitiesCompleted, value); }
+            remove { RemoveEventHandler(ref this.deleteCommunitiesCompleted, value); }
         }
         
         public event RenameCommunityCompletedEventHandler RenameCommunityCompleted {
-            add { CombineEventHandler(ref this.bp, value); }
-            remove { RemoveEventHandler(ref this.bp, value); }
+            add { CombineEventHandler(ref this.renameCommunityCompleted, value); }
+            remove { RemoveEventHandler(ref this.renameCommunityCompleted, value); }
         }
         
         public event GetCommunityTopicsCompletedEventHandler GetCommunityTopicsCompleted {
-            add { CombineEventHandler(ref this.bq, value); }
-            remove { RemoveEventHandler(ref this.bq, value); }
+            add { CombineEventHandler(ref this.getCommunityTopicsCompleted, value); }
+            remove { RemoveEventHandler(ref this.getCommunityTopicsCompleted, value); }
         }
         
         public event SyncCommunityCompletedEventHandler SyncCommunityCompleted {
-            add { CombineEventHandler(ref this.br, value); }
-            remove { RemoveEventHandler(ref this.br, value); }
+            add { CombineEventHandler(ref this.syncCommunityCompleted, value); }
+            remove { RemoveEventHandler(ref this.syncCommunityCompleted, value); }
         }
         
         public event GetPulseSearchResultsCompletedEventHandler GetPulseSearchResultsCompleted {
-            add { CombineEventHandler(ref this.bs, value); }
-            remove { RemoveEventHandler(ref this.bs, value); }
+            add { CombineEventHandler(ref this.getPulseSearchResultsCompleted, value); }
+            remove { RemoveEventHandler(ref this.getPulseSearchResultsCompleted, value); }
         }
         
         public event IsKeyExpiredCompletedEventHandler IsKeyExpiredCompleted {
-            add { CombineEventHandler(ref this.bt, value); }
-            remove { RemoveEventHandler(ref this.bt, value); }
+            add { CombineEventHandler(ref this.isKeyExpiredCompleted, value); }
+            remove { RemoveEventHandler(ref this.isKeyExpiredCompleted, value); }
         }
         
         public event IsInTrialCompletedEventHandler IsInTrialCompleted {
-            add { CombineEventHandler(ref this.bu, value); }
-            remove { RemoveEventHandler(ref this.bu, value); }
+            add { CombineEventHandler(ref this.isInTrialCompleted, value); }
+            remove { RemoveEventHandler(ref this.isInTrialCompleted, value); }
         }
         
         /// <summary>

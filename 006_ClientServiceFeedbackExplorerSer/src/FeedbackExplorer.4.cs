@@ -425,9 +425,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopics2OperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.getTopics2Completed != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new GetTopics2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopics2Completed(this, new GetTopics2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -451,9 +451,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCshCallsOperationCompleted(object arg) {
-            if ((this.y != null)) {
+            if ((this.getCshCallsCompleted != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new GetCshCallsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCshCallsCompleted(this, new GetCshCallsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -481,9 +481,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCshCalls3OperationCompleted(object arg) {
-            if ((this.z != null)) {
+            if ((this.getCshCalls3Completed != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new GetCshCalls3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCshCalls3Completed(this, new GetCshCalls3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -511,9 +511,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetBrowserStatisticsOperationCompleted(object arg) {
-            if ((this.aa != null)) {
+            if ((this.getBrowserStatisticsCompleted != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new GetBrowserStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getBrowserStatisticsCompleted(this, new GetBrowserStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -541,9 +541,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetOSStatisticsOperationCompleted(object arg) {
-            if ((this.ab != null)) {
+            if ((this.getOSStatisticsCompleted != null)) {
                 var invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new GetOSStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOSStatisticsCompleted(this, new GetOSStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -32,9 +32,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueriesOperationCompleted(object arg) {
-            if ((this.ac != null)) {
+            if ((this.getSearchQueriesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new GetSearchQueriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSearchQueriesCompleted(this, new GetSearchQueriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -62,9 +62,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueries3OperationCompleted(object arg) {
-            if ((this.ad != null)) {
+            if ((this.getSearchQueries3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new GetSearchQueries3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSearchQueries3Completed(this, new GetSearchQueries3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -92,9 +92,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueriesWithSpecifiedResultsOperationCompleted(object arg) {
-            if ((this.ae != null)) {
+            if ((this.getSearchQueriesWithSpecifiedResultsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new GetSearchQueriesWithSpecifiedResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSearchQueriesWithSpecifiedResultsCompleted(this, new GetSearchQueriesWithSpecifiedResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSearchQueriesWithSpecifiedResults3OperationCompleted(object arg) {
-            if ((this.af != null)) {
+            if ((this.getSearchQueriesWithSpecifiedResults3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new GetSearchQueriesWithSpecifiedResults3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSearchQueriesWithSpecifiedResults3Completed(this, new GetSearchQueriesWithSpecifiedResults3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -150,9 +150,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetAverageRatingOperationCompleted(object arg) {
-            if ((this.ag != null)) {
+            if ((this.getAverageRatingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new GetAverageRatingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAverageRatingCompleted(this, new GetAverageRatingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -179,9 +179,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnSubmitRatingOperationCompleted(object arg) {
-            if ((this.ah != null)) {
+            if ((this.submitRatingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.submitRatingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -205,9 +205,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicRatingsOperationCompleted(object arg) {
-            if ((this.ai != null)) {
+            if ((this.getTopicRatingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new GetTopicRatingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopicRatingsCompleted(this, new GetTopicRatingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -235,9 +235,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicRatings3OperationCompleted(object arg) {
-            if ((this.aj != null)) {
+            if ((this.getTopicRatings3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new GetTopicRatings3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopicRatings3Completed(this, new GetTopicRatings3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -263,9 +263,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetAllTopicCommentsOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.getAllTopicCommentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new GetAllTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllTopicCommentsCompleted(this, new GetAllTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -293,9 +293,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicCommentsOperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.getTopicCommentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new GetTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopicCommentsCompleted(this, new GetTopicCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -319,9 +319,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPendingCommentsOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.getPendingCommentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new GetPendingCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPendingCommentsCompleted(this, new GetPendingCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +351,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCommentsOperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.getCommentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new GetCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCommentsCompleted(this, new GetCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTargetOperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.getTargetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new GetTargetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTargetCompleted(this, new GetTargetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -401,9 +401,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPulseConfigurationOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.getPulseConfigurationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new GetPulseConfigurationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPulseConfigurationCompleted(this, new GetPulseConfigurationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -427,9 +427,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetAnonymousEnabledOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.getAnonymousEnabledCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new GetAnonymousEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAnonymousEnabledCompleted(this, new GetAnonymousEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -451,9 +451,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetServerPasswordEnabledOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.getServerPasswordEnabledCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new GetServerPasswordEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getServerPasswordEnabledCompleted(this, new GetServerPasswordEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -477,9 +477,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnValidateServerPasswordOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.validateServerPasswordCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new ValidateServerPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.validateServerPasswordCompleted(this, new ValidateServerPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -504,9 +504,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnConfigureTargetOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.configureTargetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.configureTargetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -532,9 +532,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetSynonymsFileOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.getSynonymsFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new GetSynonymsFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSynonymsFileCompleted(this, new GetSynonymsFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -556,9 +556,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetVersionOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.getVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new GetVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVersionCompleted(this, new GetVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -580,9 +580,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPulseServerOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.getPulseServerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new GetPulseServerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPulseServerCompleted(this, new GetPulseServerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -604,9 +604,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPulseServerActivatedOperationCompleted(object arg) {
-            if ((this.az != null)) {
+            if ((this.getPulseServerActivatedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new GetPulseServerActivatedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPulseServerActivatedCompleted(this, new GetPulseServerActivatedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -627,9 +627,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnPingOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.pingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.pingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -651,9 +651,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGenerateLiveHelpKeyOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.generateLiveHelpKeyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new GenerateLiveHelpKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.generateLiveHelpKeyCompleted(this, new GenerateLiveHelpKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -678,9 +678,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnSetSynonymsFileOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.setSynonymsFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setSynonymsFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -703,9 +703,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnClearDataOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.clearDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.clearDataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -729,9 +729,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnPerformTestOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.performTestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new PerformTestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.performTestCompleted(this, new PerformTestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -756,9 +756,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnSendTestEmailOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.sendTestEmailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendTestEmailCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -784,9 +784,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPulseStreamIDOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.getPulseStreamIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new GetPulseStreamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPulseStreamIDCompleted(this, new GetPulseStreamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -812,9 +812,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicPathByStreamIDOperationCompleted(object arg) {
-            if ((this.bb != null)) {
+            if ((this.getTopicPathByStreamIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new GetTopicPathByStreamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopicPathByStreamIDCompleted(this, new GetTopicPathByStreamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -840,9 +840,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetTopicPathByPageIDOperationCompleted(object arg) {
-            if ((this.bc != null)) {
+            if ((this.getTopicPathByPageIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new GetTopicPathByPageIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopicPathByPageIDCompleted(this, new GetTopicPathByPageIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -868,9 +868,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetPulseSearchResultsOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.getPulseSearchResultsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new GetPulseSearchResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPulseSearchResultsCompleted(this, new GetPulseSearchResultsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -893,9 +893,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnResetBrowserStatisticsOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.resetBrowserStatisticsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.resetBrowserStatisticsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -918,9 +918,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnResetOperatingSystemStatisticsOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.resetOperatingSystemStatisticsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.resetOperatingSystemStatisticsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -949,9 +949,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnUpdateCommentOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.updateCommentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateCommentCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -975,9 +975,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCommunitiesOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.getCommunitiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new GetCommunitiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCommunitiesCompleted(this, new GetCommunitiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1003,9 +1003,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnAddCommunityOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.addCommunityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new AddCommunityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addCommunityCompleted(this, new AddCommunityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1030,9 +1030,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnDeleteCommunityOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.deleteCommunityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteCommunityCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1057,9 +1057,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnDeleteCommunitiesOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.deleteCommunitiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteCommunitiesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1086,9 +1086,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnRenameCommunityOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.renameCommunityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.renameCommunityCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1114,9 +1114,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnGetCommunityTopicsOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.getCommunityTopicsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new GetCommunityTopicsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCommunityTopicsCompleted(this, new GetCommunityTopicsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1143,9 +1143,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnSyncCommunityOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.syncCommunityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.syncCommunityCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1169,9 +1169,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnIsKeyExpiredOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.isKeyExpiredCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new IsKeyExpiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isKeyExpiredCompleted(this, new IsKeyExpiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -1195,9 +1195,9 @@ namespace Client.Service.FeedbackExplorer.Service.FeedbackExplorer {
         }
         
         private void OnIsInTrialOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.isInTrialCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new IsInTrialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isInTrialCompleted(this, new IsInTrialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
