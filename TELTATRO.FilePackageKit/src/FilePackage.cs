@@ -182,8 +182,7 @@ namespace TELTATRO.FilePackageKit {
 
       DateTime lt = Url.GetLastWriteTime(mSourceUrl.ToFileSystemPath());
 
-      bool loadtime = lt.ToString().Equals(this.mLoadTime.ToString());
-      return loadtime;
+      return lt.ToString().Equals(this.mLoadTime.ToString());
     }
     public void Load(IUrl url) {
       this.Load(url, FileAccess.ReadWrite, FileShare.None);
@@ -209,7 +208,7 @@ namespace TELTATRO.FilePackageKit {
     public void EndWriteMode() {
       if (mPackage != null) {
         if ((mPackage.FileOpenAccess & FileAccess.Write) == 0)
-          return;  // notn in write mode
+          return;  // not in write mode
         mPackage.Close();
       }
       mPackage = Package.Open(mSourceUrl.ToFileSystemPath(), FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -405,8 +404,7 @@ namespace TELTATRO.FilePackageKit {
     /// </summary>
     protected virtual void Close1() {
       if (mGlobal) {
-        FilePackageManager manager = FilePackageManager.Shared;
-        manager.ClosePackage(this);
+        FilePackageManager.Shared.ClosePackage(this);
         if (mOpenCount == 0) {
           if (this.mPackage != null) {
             this.mPackage.Close();
@@ -474,8 +472,7 @@ namespace TELTATRO.FilePackageKit {
       IUrl mapKey = absoluteResUrl;
       if (url.IsZipFile) {
         IUrl outUrl;
-        IUrl zipSource = url.SplitPackageUrl(out outUrl);
-        mapKey = zipSource;
+        mapKey = url.SplitPackageUrl(out outUrl);
       } else if (url.IsRelative) {
         mapKey = url;
       }
@@ -713,8 +710,7 @@ namespace TELTATRO.FilePackageKit {
           MethodInfo mi = v.GetType().GetMethod("FileExists", bindingFlags);
           object e = mi.Invoke(v, new object[] { rel1.ToString() });
 
-          bool ret = Value.GetBooleanValue(e, false);
-          return ret;
+          return Value.GetBooleanValue(e, false);
         } catch (Exception) {
           return false;
         }

@@ -128,7 +128,7 @@ namespace TELTATRO.LinqKit
         /// <returns>Returns a new data context.</returns>
         public virtual SharedDataContext CreateDataContext()
         {
-            return new SharedDataContext((IDbConnection)Connection);
+            return new SharedDataContext(Connection);
         }
 
         #region DataContext Management
@@ -220,8 +220,7 @@ namespace TELTATRO.LinqKit
                 mDataContext.Dispose();
             }
 
-            var dc = CreateDataContext();
-            SetDataContext(dc);
+            SetDataContext(CreateDataContext());
         }
 
         /// <summary>

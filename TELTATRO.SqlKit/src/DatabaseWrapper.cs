@@ -539,11 +539,9 @@ namespace TELTATRO.SqlKit
         srvw.AttachDatabase(dbName, slist);
       }
 
-      // Create and connect to the new database.
-      DatabaseWrapper dbw = new DatabaseWrapper(srvw.ServerName, dbName);
-
-      // The wrapper is returned unopened; callers still call Connect.
-      return dbw;
+      // Create the wrapper of the new database. It is returned unopened; callers still call
+      // Connect.
+      return new DatabaseWrapper(srvw.ServerName, dbName);
     }
 
     /// <summary>

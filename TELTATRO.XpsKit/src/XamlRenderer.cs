@@ -144,8 +144,7 @@ namespace TELTATRO.XpsKit
       using (StringReader text = new StringReader(cloneStr))
       using (XmlReader xml = XmlReader.Create(text, new XmlReaderSettings()))
       {
-        Visual clone = (Visual)XamlReader.Load(xml);
-        return clone;
+        return (Visual)XamlReader.Load(xml);
       }  
     }
 
@@ -194,14 +193,14 @@ namespace TELTATRO.XpsKit
       if (mCanvas != null)
       {
         // A canvas without a size is drawn at its preferred size, as LoadCanvas sets it.
-        scalex = (double)w / (double.IsNaN(mCanvas.Width) ? mPreferredSize.Width : mCanvas.Width);
-        scaley = (double)h / (double.IsNaN(mCanvas.Height) ? mPreferredSize.Height : mCanvas.Height);
+        scalex = w / (double.IsNaN(mCanvas.Width) ? mPreferredSize.Width : mCanvas.Width);
+        scaley = h / (double.IsNaN(mCanvas.Height) ? mPreferredSize.Height : mCanvas.Height);
       }
       else
       {
         FixedPage page = (FixedPage)mVisual;
-        scalex = (double)w / page.Width;
-        scaley = (double)h / page.Height;
+        scalex = w / page.Width;
+        scaley = h / page.Height;
       }
 
 
@@ -213,7 +212,7 @@ namespace TELTATRO.XpsKit
 
       rect.Fill = brush;
 
-      System.Windows.Size sz = new System.Windows.Size((double)w, (double)h);
+      System.Windows.Size sz = new System.Windows.Size(w, h);
 
       rect.Measure(sz);
       Rect r = new Rect(0, 0, w, h);
